@@ -1108,6 +1108,23 @@ namespace PlayerIOClient.Internal
 					}
 				}
 			}
+
+			public int CalculateSize(object sizeCacheId)
+			{
+				if (sizeCacheId == cachedSizeId) return cachedSize;
+				int sz = 0;
+				if (identifier541 != null)
+				{
+					sz += identifier1067.GetTagSize(1) + identifier1067.GetStringSize(identifier541);
+				}
+				if (identifier542 != 0)
+				{
+					sz += identifier1067.GetTagSize(2) + identifier1067.GetInt32Size(identifier542);
+				}
+				cachedSizeId = sizeCacheId;
+				cachedSize = sz;
+				return sz;
+			}
 		}
     }
 }

@@ -18,6 +18,60 @@ namespace PlayerIOClient.Internal {
 
         public partial class AddLeaderboardRowInputMessage : LiteMessage {
 
+            private object cachedSizeId;
+            private int cachedSize;
+            public string UserId;
+            public int Score;
+
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
+            {
+                if (UserId != null)
+                {
+                    writer.WriteTag(1, WireFormat.WireType.LengthDelimited);
+                    writer.WriteString(UserId);
+                }
+                if (Score != 0)
+                {
+                    writer.WriteTag(2, WireFormat.WireType.Varint);
+                    writer.WriteInt32(Score);
+                }
+            }
+
+            public void Deserialize(CodedInputStream reader)
+            {
+                int field;
+                WireFormat.WireType wireType;
+                while (reader.ReadHeader(out field, out wireType))
+                {
+                    switch (field)
+                    {
+                        case 1:
+                            if (wireType == WireFormat.WireType.LengthDelimited)
+                            {
+                                UserId = reader.ReadString();
+                            }
+                            else
+                            {
+                                throw new InvalidProtocolBufferException(1, "UserId");
+                            }
+                            break;
+                        case 2:
+                            if (wireType == WireFormat.WireType.Varint)
+                            {
+                                Score = reader.ReadInt32();
+                            }
+                            else
+                            {
+                                throw new InvalidProtocolBufferException(2, "Score");
+                            }
+                            break;
+                        default:
+                            reader.Skip(field, wireType);
+                            break;
+                    }
+                }
+            }
+
             /// <summary>
             /// Sums the encoded bytes of each field that Serialize would write, so the total
             /// matches the bytes actually emitted; for example UserId "abc" and Score 5 give (1 tag
@@ -46,6 +100,76 @@ namespace PlayerIOClient.Internal {
                 cachedSize = result;
 
                 return result;
+            }
+        }
+
+        /// <summary>
+        /// Request of the event writing (311): the events, each a nested field-1 message.
+        /// </summary>
+        public class WriteEventsInputMessage : LiteMessage {
+
+            private object cachedSizeId;
+            private int cachedSize;
+            public List<AddLeaderboardRowInputMessage> Events;
+
+            public void Serialize(CodedOutputStream writer, object sizeCacheId)
+            {
+                if (Events != null)
+                {
+                    foreach (AddLeaderboardRowInputMessage element in Events)
+                    {
+                        if (element != null)
+                        {
+                            writer.WriteTag(1, WireFormat.WireType.LengthDelimited);
+                            writer.WriteMessage(element, sizeCacheId);
+                        }
+                    }
+                }
+            }
+
+            public void Deserialize(CodedInputStream reader)
+            {
+                int field;
+                WireFormat.WireType wireType;
+                while (reader.ReadHeader(out field, out wireType))
+                {
+                    switch (field)
+                    {
+                        case 1:
+                            if (wireType == WireFormat.WireType.LengthDelimited)
+                            {
+                                if (Events == null)
+                                    Events = new List<AddLeaderboardRowInputMessage>();
+                                Events.Add(reader.ReadMessage(new AddLeaderboardRowInputMessage()));
+                            }
+                            else
+                            {
+                                throw new InvalidProtocolBufferException(1, "Events");
+                            }
+                            break;
+                        default:
+                            reader.Skip(field, wireType);
+                            break;
+                    }
+                }
+            }
+
+            public int CalculateSize(object sizeCacheId)
+            {
+                if (cachedSizeId == sizeCacheId)
+                    return cachedSize;
+                int size = 0;
+                if (Events != null)
+                {
+                    foreach (AddLeaderboardRowInputMessage element in Events)
+                    {
+                        if (element != null)
+                            size += CodedOutputStream.GetTagSize(1) + CodedOutputStream.GetMessageSize(element, sizeCacheId);
+                    }
+                }
+                cachedSizeId = sizeCacheId;
+                cachedSize = size;
+                return size;
             }
         }
 

@@ -853,6 +853,307 @@ namespace PlayerIOClient.Internal
 			}
 		}
 		
+		/// <summary>
+		/// Request of the hello (504): the host's fields as ServerCallerBase copies them, numbered 1
+		/// to 14 in that order.
+		/// </summary>
+		public class InternalHello : IProtoMessage
+		{
+			private object cachedSizeId;
+			private int cachedSize;
+			public string ClusterAccessKey;
+			public bool IsDevelopmentServer;
+			public List<int> Ports;
+			public string MachineName;
+			public string Version;
+			public string MachineId;
+			public string os;
+			public string cpu;
+			public uint cpuCores;
+			public uint cpuLogicalCores;
+			public uint cpuAddressWidth;
+			public uint cpuMaxClockSpeed;
+			public uint ramMegabytes;
+			public uint ramSpeed;
+
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
+			{
+			    if (ClusterAccessKey != null)
+			    {
+			        writer.WriteTag(1, WireType.LengthDelimited);
+			        writer.WriteString(ClusterAccessKey);
+			    }
+			    if (IsDevelopmentServer)
+			    {
+			        writer.WriteTag(2, WireType.Varint);
+			        writer.WriteBool(IsDevelopmentServer);
+			    }
+			    if (Ports != null)
+			    {
+			        foreach (int element in Ports)
+			        {
+			            writer.WriteTag(3, WireType.Varint);
+			            writer.WriteInt32(element);
+			        }
+			    }
+			    if (MachineName != null)
+			    {
+			        writer.WriteTag(4, WireType.LengthDelimited);
+			        writer.WriteString(MachineName);
+			    }
+			    if (Version != null)
+			    {
+			        writer.WriteTag(5, WireType.LengthDelimited);
+			        writer.WriteString(Version);
+			    }
+			    if (MachineId != null)
+			    {
+			        writer.WriteTag(6, WireType.LengthDelimited);
+			        writer.WriteString(MachineId);
+			    }
+			    if (os != null)
+			    {
+			        writer.WriteTag(7, WireType.LengthDelimited);
+			        writer.WriteString(os);
+			    }
+			    if (cpu != null)
+			    {
+			        writer.WriteTag(8, WireType.LengthDelimited);
+			        writer.WriteString(cpu);
+			    }
+			    if (cpuCores != 0u)
+			    {
+			        writer.WriteTag(9, WireType.Varint);
+			        writer.WriteUInt32(cpuCores);
+			    }
+			    if (cpuLogicalCores != 0u)
+			    {
+			        writer.WriteTag(10, WireType.Varint);
+			        writer.WriteUInt32(cpuLogicalCores);
+			    }
+			    if (cpuAddressWidth != 0u)
+			    {
+			        writer.WriteTag(11, WireType.Varint);
+			        writer.WriteUInt32(cpuAddressWidth);
+			    }
+			    if (cpuMaxClockSpeed != 0u)
+			    {
+			        writer.WriteTag(12, WireType.Varint);
+			        writer.WriteUInt32(cpuMaxClockSpeed);
+			    }
+			    if (ramMegabytes != 0u)
+			    {
+			        writer.WriteTag(13, WireType.Varint);
+			        writer.WriteUInt32(ramMegabytes);
+			    }
+			    if (ramSpeed != 0u)
+			    {
+			        writer.WriteTag(14, WireType.Varint);
+			        writer.WriteUInt32(ramSpeed);
+			    }
+			}
+
+			public void Deserialize(CodedInputStream reader)
+			{
+			    int field;
+			    WireType wireType;
+			    while (reader.ReadHeader(out field, out wireType))
+			    {
+			        switch (field)
+			        {
+			            case 1:
+			                if (wireType == WireType.LengthDelimited)
+			                {
+			                    ClusterAccessKey = reader.ReadString();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(1, "ClusterAccessKey");
+			                }
+			                break;
+			            case 2:
+			                if (wireType == WireType.Varint)
+			                {
+			                    IsDevelopmentServer = reader.ReadBool();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(2, "IsDevelopmentServer");
+			                }
+			                break;
+			            case 3:
+			                if (wireType == WireType.Varint)
+			                {
+			                    if (Ports == null)
+			                        Ports = new List<int>();
+			                    Ports.Add(reader.ReadInt32());
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(3, "Ports");
+			                }
+			                break;
+			            case 4:
+			                if (wireType == WireType.LengthDelimited)
+			                {
+			                    MachineName = reader.ReadString();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(4, "MachineName");
+			                }
+			                break;
+			            case 5:
+			                if (wireType == WireType.LengthDelimited)
+			                {
+			                    Version = reader.ReadString();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(5, "Version");
+			                }
+			                break;
+			            case 6:
+			                if (wireType == WireType.LengthDelimited)
+			                {
+			                    MachineId = reader.ReadString();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(6, "MachineId");
+			                }
+			                break;
+			            case 7:
+			                if (wireType == WireType.LengthDelimited)
+			                {
+			                    os = reader.ReadString();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(7, "os");
+			                }
+			                break;
+			            case 8:
+			                if (wireType == WireType.LengthDelimited)
+			                {
+			                    cpu = reader.ReadString();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(8, "cpu");
+			                }
+			                break;
+			            case 9:
+			                if (wireType == WireType.Varint)
+			                {
+			                    cpuCores = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(9, "cpuCores");
+			                }
+			                break;
+			            case 10:
+			                if (wireType == WireType.Varint)
+			                {
+			                    cpuLogicalCores = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(10, "cpuLogicalCores");
+			                }
+			                break;
+			            case 11:
+			                if (wireType == WireType.Varint)
+			                {
+			                    cpuAddressWidth = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(11, "cpuAddressWidth");
+			                }
+			                break;
+			            case 12:
+			                if (wireType == WireType.Varint)
+			                {
+			                    cpuMaxClockSpeed = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(12, "cpuMaxClockSpeed");
+			                }
+			                break;
+			            case 13:
+			                if (wireType == WireType.Varint)
+			                {
+			                    ramMegabytes = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(13, "ramMegabytes");
+			                }
+			                break;
+			            case 14:
+			                if (wireType == WireType.Varint)
+			                {
+			                    ramSpeed = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(14, "ramSpeed");
+			                }
+			                break;
+			            default:
+			                reader.Skip(field, wireType);
+			                break;
+			        }
+			    }
+			}
+
+			public int CalculateSize(object sizeCacheId)
+			{
+			    if (cachedSizeId == sizeCacheId)
+			        return cachedSize;
+			    int size = 0;
+			    if (ClusterAccessKey != null)
+			        size += WireSize.GetTagSize(1) + WireSize.GetStringSize(ClusterAccessKey);
+			    if (IsDevelopmentServer)
+			        size += WireSize.GetTagSize(2) + WireSize.GetBoolSize(IsDevelopmentServer);
+			    if (Ports != null)
+			    {
+			        foreach (int element in Ports)
+			        {
+			            size += WireSize.GetTagSize(3) + WireSize.GetInt32Size(element);
+			        }
+			    }
+			    if (MachineName != null)
+			        size += WireSize.GetTagSize(4) + WireSize.GetStringSize(MachineName);
+			    if (Version != null)
+			        size += WireSize.GetTagSize(5) + WireSize.GetStringSize(Version);
+			    if (MachineId != null)
+			        size += WireSize.GetTagSize(6) + WireSize.GetStringSize(MachineId);
+			    if (os != null)
+			        size += WireSize.GetTagSize(7) + WireSize.GetStringSize(os);
+			    if (cpu != null)
+			        size += WireSize.GetTagSize(8) + WireSize.GetStringSize(cpu);
+			    if (cpuCores != 0u)
+			        size += WireSize.GetTagSize(9) + WireSize.GetUInt32Size(cpuCores);
+			    if (cpuLogicalCores != 0u)
+			        size += WireSize.GetTagSize(10) + WireSize.GetUInt32Size(cpuLogicalCores);
+			    if (cpuAddressWidth != 0u)
+			        size += WireSize.GetTagSize(11) + WireSize.GetUInt32Size(cpuAddressWidth);
+			    if (cpuMaxClockSpeed != 0u)
+			        size += WireSize.GetTagSize(12) + WireSize.GetUInt32Size(cpuMaxClockSpeed);
+			    if (ramMegabytes != 0u)
+			        size += WireSize.GetTagSize(13) + WireSize.GetUInt32Size(ramMegabytes);
+			    if (ramSpeed != 0u)
+			        size += WireSize.GetTagSize(14) + WireSize.GetUInt32Size(ramSpeed);
+			    cachedSizeId = sizeCacheId;
+			    cachedSize = size;
+			    return size;
+			}
+		}
+
 		public partial class ResourceStat : IProtoMessage
 		{
 			/// <summary>
@@ -976,6 +1277,307 @@ namespace PlayerIOClient.Internal
 			{
 				get { return _MaxCacheItems; }
 				set { _MaxCacheItems = value; }
+			}
+
+			public void Serialize(CodedOutputStream writer, object sizeCacheId)
+			{
+			    if (MaxCPU != 0u)
+			    {
+			        writer.WriteTag(1, WireType.Varint);
+			        writer.WriteUInt32(MaxCPU);
+			    }
+			    if (MaxCPUTime != 0L)
+			    {
+			        writer.WriteTag(2, WireType.Varint);
+			        writer.WriteInt64(MaxCPUTime);
+			    }
+			    if (MaxMemory != 0u)
+			    {
+			        writer.WriteTag(3, WireType.Varint);
+			        writer.WriteUInt32(MaxMemory);
+			    }
+			    if (MaxNetworkIn != 0u)
+			    {
+			        writer.WriteTag(4, WireType.Varint);
+			        writer.WriteUInt32(MaxNetworkIn);
+			    }
+			    if (MaxNetworkOut != 0u)
+			    {
+			        writer.WriteTag(5, WireType.Varint);
+			        writer.WriteUInt32(MaxNetworkOut);
+			    }
+			    if (MaxNetworkSockets != 0u)
+			    {
+			        writer.WriteTag(6, WireType.Varint);
+			        writer.WriteUInt32(MaxNetworkSockets);
+			    }
+			    if (MaxDatabaseKeysRead != 0u)
+			    {
+			        writer.WriteTag(7, WireType.Varint);
+			        writer.WriteUInt32(MaxDatabaseKeysRead);
+			    }
+			    if (MaxDatabaseKeysWritten != 0u)
+			    {
+			        writer.WriteTag(8, WireType.Varint);
+			        writer.WriteUInt32(MaxDatabaseKeysWritten);
+			    }
+			    if (MaxDatabaseBytesRead != 0u)
+			    {
+			        writer.WriteTag(9, WireType.Varint);
+			        writer.WriteUInt32(MaxDatabaseBytesRead);
+			    }
+			    if (MaxDatabaseBytesWritten != 0u)
+			    {
+			        writer.WriteTag(10, WireType.Varint);
+			        writer.WriteUInt32(MaxDatabaseBytesWritten);
+			    }
+			    if (MaxDatabaseQueries != 0u)
+			    {
+			        writer.WriteTag(11, WireType.Varint);
+			        writer.WriteUInt32(MaxDatabaseQueries);
+			    }
+			    if (MaxDatabaseQueriesReturned != 0u)
+			    {
+			        writer.WriteTag(12, WireType.Varint);
+			        writer.WriteUInt32(MaxDatabaseQueriesReturned);
+			    }
+			    if (MaxCacheWrites != 0u)
+			    {
+			        writer.WriteTag(13, WireType.Varint);
+			        writer.WriteUInt32(MaxCacheWrites);
+			    }
+			    if (MaxCacheMisses != 0u)
+			    {
+			        writer.WriteTag(14, WireType.Varint);
+			        writer.WriteUInt32(MaxCacheMisses);
+			    }
+			    if (MaxCacheHits != 0u)
+			    {
+			        writer.WriteTag(15, WireType.Varint);
+			        writer.WriteUInt32(MaxCacheHits);
+			    }
+			    if (MaxCacheItems != 0u)
+			    {
+			        writer.WriteTag(16, WireType.Varint);
+			        writer.WriteUInt32(MaxCacheItems);
+			    }
+			}
+
+			public void Deserialize(CodedInputStream reader)
+			{
+			    int field;
+			    WireType wireType;
+			    while (reader.ReadHeader(out field, out wireType))
+			    {
+			        switch (field)
+			        {
+			            case 1:
+			                if (wireType == WireType.Varint)
+			                {
+			                    MaxCPU = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(1, "MaxCPU");
+			                }
+			                break;
+			            case 2:
+			                if (wireType == WireType.Varint)
+			                {
+			                    MaxCPUTime = reader.ReadInt64();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(2, "MaxCPUTime");
+			                }
+			                break;
+			            case 3:
+			                if (wireType == WireType.Varint)
+			                {
+			                    MaxMemory = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(3, "MaxMemory");
+			                }
+			                break;
+			            case 4:
+			                if (wireType == WireType.Varint)
+			                {
+			                    MaxNetworkIn = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(4, "MaxNetworkIn");
+			                }
+			                break;
+			            case 5:
+			                if (wireType == WireType.Varint)
+			                {
+			                    MaxNetworkOut = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(5, "MaxNetworkOut");
+			                }
+			                break;
+			            case 6:
+			                if (wireType == WireType.Varint)
+			                {
+			                    MaxNetworkSockets = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(6, "MaxNetworkSockets");
+			                }
+			                break;
+			            case 7:
+			                if (wireType == WireType.Varint)
+			                {
+			                    MaxDatabaseKeysRead = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(7, "MaxDatabaseKeysRead");
+			                }
+			                break;
+			            case 8:
+			                if (wireType == WireType.Varint)
+			                {
+			                    MaxDatabaseKeysWritten = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(8, "MaxDatabaseKeysWritten");
+			                }
+			                break;
+			            case 9:
+			                if (wireType == WireType.Varint)
+			                {
+			                    MaxDatabaseBytesRead = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(9, "MaxDatabaseBytesRead");
+			                }
+			                break;
+			            case 10:
+			                if (wireType == WireType.Varint)
+			                {
+			                    MaxDatabaseBytesWritten = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(10, "MaxDatabaseBytesWritten");
+			                }
+			                break;
+			            case 11:
+			                if (wireType == WireType.Varint)
+			                {
+			                    MaxDatabaseQueries = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(11, "MaxDatabaseQueries");
+			                }
+			                break;
+			            case 12:
+			                if (wireType == WireType.Varint)
+			                {
+			                    MaxDatabaseQueriesReturned = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(12, "MaxDatabaseQueriesReturned");
+			                }
+			                break;
+			            case 13:
+			                if (wireType == WireType.Varint)
+			                {
+			                    MaxCacheWrites = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(13, "MaxCacheWrites");
+			                }
+			                break;
+			            case 14:
+			                if (wireType == WireType.Varint)
+			                {
+			                    MaxCacheMisses = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(14, "MaxCacheMisses");
+			                }
+			                break;
+			            case 15:
+			                if (wireType == WireType.Varint)
+			                {
+			                    MaxCacheHits = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(15, "MaxCacheHits");
+			                }
+			                break;
+			            case 16:
+			                if (wireType == WireType.Varint)
+			                {
+			                    MaxCacheItems = reader.ReadUInt32();
+			                }
+			                else
+			                {
+			                    throw new ProtobufErrors.InvalidWireTypeException(16, "MaxCacheItems");
+			                }
+			                break;
+			            default:
+			                reader.Skip(field, wireType);
+			                break;
+			        }
+			    }
+			}
+
+			public int CalculateSize(object sizeCacheId)
+			{
+			    if (cachedSizeId == sizeCacheId)
+			        return cachedSize;
+			    int size = 0;
+			    if (MaxCPU != 0u)
+			        size += WireSize.GetTagSize(1) + WireSize.GetUInt32Size(MaxCPU);
+			    if (MaxCPUTime != 0L)
+			        size += WireSize.GetTagSize(2) + WireSize.GetInt64Size(MaxCPUTime);
+			    if (MaxMemory != 0u)
+			        size += WireSize.GetTagSize(3) + WireSize.GetUInt32Size(MaxMemory);
+			    if (MaxNetworkIn != 0u)
+			        size += WireSize.GetTagSize(4) + WireSize.GetUInt32Size(MaxNetworkIn);
+			    if (MaxNetworkOut != 0u)
+			        size += WireSize.GetTagSize(5) + WireSize.GetUInt32Size(MaxNetworkOut);
+			    if (MaxNetworkSockets != 0u)
+			        size += WireSize.GetTagSize(6) + WireSize.GetUInt32Size(MaxNetworkSockets);
+			    if (MaxDatabaseKeysRead != 0u)
+			        size += WireSize.GetTagSize(7) + WireSize.GetUInt32Size(MaxDatabaseKeysRead);
+			    if (MaxDatabaseKeysWritten != 0u)
+			        size += WireSize.GetTagSize(8) + WireSize.GetUInt32Size(MaxDatabaseKeysWritten);
+			    if (MaxDatabaseBytesRead != 0u)
+			        size += WireSize.GetTagSize(9) + WireSize.GetUInt32Size(MaxDatabaseBytesRead);
+			    if (MaxDatabaseBytesWritten != 0u)
+			        size += WireSize.GetTagSize(10) + WireSize.GetUInt32Size(MaxDatabaseBytesWritten);
+			    if (MaxDatabaseQueries != 0u)
+			        size += WireSize.GetTagSize(11) + WireSize.GetUInt32Size(MaxDatabaseQueries);
+			    if (MaxDatabaseQueriesReturned != 0u)
+			        size += WireSize.GetTagSize(12) + WireSize.GetUInt32Size(MaxDatabaseQueriesReturned);
+			    if (MaxCacheWrites != 0u)
+			        size += WireSize.GetTagSize(13) + WireSize.GetUInt32Size(MaxCacheWrites);
+			    if (MaxCacheMisses != 0u)
+			        size += WireSize.GetTagSize(14) + WireSize.GetUInt32Size(MaxCacheMisses);
+			    if (MaxCacheHits != 0u)
+			        size += WireSize.GetTagSize(15) + WireSize.GetUInt32Size(MaxCacheHits);
+			    if (MaxCacheItems != 0u)
+			        size += WireSize.GetTagSize(16) + WireSize.GetUInt32Size(MaxCacheItems);
+			    cachedSizeId = sizeCacheId;
+			    cachedSize = size;
+			    return size;
 			}
 		}
 	}

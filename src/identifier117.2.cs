@@ -17,6 +17,24 @@ namespace PlayerIOClient.Internal
     {
         public partial class identifier743 : identifier1042
         {
+            private uint identifier744;
+            private long identifier745;
+            private uint identifier746;
+            private uint identifier747;
+            private uint identifier748;
+            private uint identifier749;
+            private uint identifier750;
+            private uint identifier751;
+            private uint identifier752;
+            private uint identifier753;
+            private uint identifier754;
+            private uint identifier755;
+            private uint identifier756;
+            private uint identifier757;
+            private uint identifier758;
+            private uint identifier759;
+            private object cachedSizeId;
+            private int cachedSize;
             /// <summary>
             /// Writes each counter as a tag followed by a varint, but only when the value is
             /// non-zero, so a status whose counters are all zero produces no bytes at all. Fields
@@ -508,6 +526,386 @@ namespace PlayerIOClient.Internal
                 cachedSize = size;
                 return size;
             }
+        }
+
+        /// <summary>
+        /// Request for method 510: the report that identifier763 copies from its fields, numbered
+        /// as the hello reply numbers the same report.
+        /// </summary>
+        public class identifier719 : identifier1042
+        {
+            private object cachedSizeId;
+            private int cachedSize;
+            public string identifier720;
+            public int identifier721;
+            public int identifier722;
+            public int identifier723;
+            public int identifier724;
+            public int identifier725;
+            public int identifier726;
+            public int identifier727;
+            public List<identifier737> identifier728;
+            public List<identifier743> identifier729;
+            public uint identifier730;
+            public uint identifier731;
+            public uint identifier732;
+            public uint identifier733;
+            public uint identifier734;
+            public uint identifier735;
+            public long identifier736;
+
+            public void Serialize(identifier1068 writer, object sizeCacheId)
+            {
+                if (identifier720 != null)
+                {
+                    writer.WriteTag(2, identifier1046.LengthDelimited);
+                    writer.WriteString(identifier720);
+                }
+                if (identifier721 != 0)
+                {
+                    writer.WriteTag(3, identifier1046.Varint);
+                    writer.WriteInt32(identifier721);
+                }
+                if (identifier722 != 0)
+                {
+                    writer.WriteTag(4, identifier1046.Varint);
+                    writer.WriteInt32(identifier722);
+                }
+                if (identifier723 != 0)
+                {
+                    writer.WriteTag(5, identifier1046.Varint);
+                    writer.WriteInt32(identifier723);
+                }
+                if (identifier724 != 0)
+                {
+                    writer.WriteTag(6, identifier1046.Varint);
+                    writer.WriteInt32(identifier724);
+                }
+                if (identifier725 != 0)
+                {
+                    writer.WriteTag(7, identifier1046.Varint);
+                    writer.WriteInt32(identifier725);
+                }
+                if (identifier726 != 0)
+                {
+                    writer.WriteTag(8, identifier1046.Varint);
+                    writer.WriteInt32(identifier726);
+                }
+                if (identifier727 != 0)
+                {
+                    writer.WriteTag(9, identifier1046.Varint);
+                    writer.WriteInt32(identifier727);
+                }
+                if (identifier728 != null)
+                {
+                    foreach (identifier737 element in identifier728)
+                    {
+                        if (element != null)
+                        {
+                            writer.WriteTag(11, identifier1046.LengthDelimited);
+                            writer.WriteMessage(element, sizeCacheId);
+                        }
+                    }
+                }
+                if (identifier729 != null)
+                {
+                    foreach (identifier743 element in identifier729)
+                    {
+                        if (element != null)
+                        {
+                            writer.WriteTag(12, identifier1046.LengthDelimited);
+                            writer.WriteMessage(element, sizeCacheId);
+                        }
+                    }
+                }
+                if (identifier730 != 0u)
+                {
+                    writer.WriteTag(13, identifier1046.Varint);
+                    writer.WriteUInt32(identifier730);
+                }
+                if (identifier731 != 0u)
+                {
+                    writer.WriteTag(14, identifier1046.Varint);
+                    writer.WriteUInt32(identifier731);
+                }
+                if (identifier732 != 0u)
+                {
+                    writer.WriteTag(15, identifier1046.Varint);
+                    writer.WriteUInt32(identifier732);
+                }
+                if (identifier733 != 0u)
+                {
+                    writer.WriteTag(16, identifier1046.Varint);
+                    writer.WriteUInt32(identifier733);
+                }
+                if (identifier734 != 0u)
+                {
+                    writer.WriteTag(17, identifier1046.Varint);
+                    writer.WriteUInt32(identifier734);
+                }
+                if (identifier735 != 0u)
+                {
+                    writer.WriteTag(18, identifier1046.Varint);
+                    writer.WriteUInt32(identifier735);
+                }
+                if (identifier736 != 0L)
+                {
+                    writer.WriteTag(19, identifier1046.Varint);
+                    writer.WriteInt64(identifier736);
+                }
+            }
+
+            public void Deserialize(identifier1066 reader)
+            {
+                int field;
+                identifier1046 wireType;
+                while (reader.ReadHeader(out field, out wireType))
+                {
+                    switch (field)
+                    {
+                        case 2:
+                            if (wireType == identifier1046.LengthDelimited)
+                            {
+                                identifier720 = reader.ReadString();
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(2, "identifier720");
+                            }
+                            break;
+                        case 3:
+                            if (wireType == identifier1046.Varint)
+                            {
+                                identifier721 = reader.ReadInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(3, "identifier721");
+                            }
+                            break;
+                        case 4:
+                            if (wireType == identifier1046.Varint)
+                            {
+                                identifier722 = reader.ReadInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(4, "identifier722");
+                            }
+                            break;
+                        case 5:
+                            if (wireType == identifier1046.Varint)
+                            {
+                                identifier723 = reader.ReadInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(5, "identifier723");
+                            }
+                            break;
+                        case 6:
+                            if (wireType == identifier1046.Varint)
+                            {
+                                identifier724 = reader.ReadInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(6, "identifier724");
+                            }
+                            break;
+                        case 7:
+                            if (wireType == identifier1046.Varint)
+                            {
+                                identifier725 = reader.ReadInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(7, "identifier725");
+                            }
+                            break;
+                        case 8:
+                            if (wireType == identifier1046.Varint)
+                            {
+                                identifier726 = reader.ReadInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(8, "identifier726");
+                            }
+                            break;
+                        case 9:
+                            if (wireType == identifier1046.Varint)
+                            {
+                                identifier727 = reader.ReadInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(9, "identifier727");
+                            }
+                            break;
+                        case 11:
+                            if (wireType == identifier1046.LengthDelimited)
+                            {
+                                if (identifier728 == null)
+                                    identifier728 = new List<identifier737>();
+                                identifier728.Add(reader.ReadMessage(new identifier737()));
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(11, "identifier728");
+                            }
+                            break;
+                        case 12:
+                            if (wireType == identifier1046.LengthDelimited)
+                            {
+                                if (identifier729 == null)
+                                    identifier729 = new List<identifier743>();
+                                identifier729.Add(reader.ReadMessage(new identifier743()));
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(12, "identifier729");
+                            }
+                            break;
+                        case 13:
+                            if (wireType == identifier1046.Varint)
+                            {
+                                identifier730 = reader.ReadUInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(13, "identifier730");
+                            }
+                            break;
+                        case 14:
+                            if (wireType == identifier1046.Varint)
+                            {
+                                identifier731 = reader.ReadUInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(14, "identifier731");
+                            }
+                            break;
+                        case 15:
+                            if (wireType == identifier1046.Varint)
+                            {
+                                identifier732 = reader.ReadUInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(15, "identifier732");
+                            }
+                            break;
+                        case 16:
+                            if (wireType == identifier1046.Varint)
+                            {
+                                identifier733 = reader.ReadUInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(16, "identifier733");
+                            }
+                            break;
+                        case 17:
+                            if (wireType == identifier1046.Varint)
+                            {
+                                identifier734 = reader.ReadUInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(17, "identifier734");
+                            }
+                            break;
+                        case 18:
+                            if (wireType == identifier1046.Varint)
+                            {
+                                identifier735 = reader.ReadUInt32();
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(18, "identifier735");
+                            }
+                            break;
+                        case 19:
+                            if (wireType == identifier1046.Varint)
+                            {
+                                identifier736 = reader.ReadInt64();
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(19, "identifier736");
+                            }
+                            break;
+                        default:
+                            reader.Skip(field, wireType);
+                            break;
+                    }
+                }
+            }
+
+            public int CalculateSize(object sizeCacheId)
+            {
+                if (cachedSizeId == sizeCacheId)
+                    return cachedSize;
+                int size = 0;
+                if (identifier720 != null)
+                    size += identifier1067.GetTagSize(2) + identifier1067.GetStringSize(identifier720);
+                if (identifier721 != 0)
+                    size += identifier1067.GetTagSize(3) + identifier1067.GetInt32Size(identifier721);
+                if (identifier722 != 0)
+                    size += identifier1067.GetTagSize(4) + identifier1067.GetInt32Size(identifier722);
+                if (identifier723 != 0)
+                    size += identifier1067.GetTagSize(5) + identifier1067.GetInt32Size(identifier723);
+                if (identifier724 != 0)
+                    size += identifier1067.GetTagSize(6) + identifier1067.GetInt32Size(identifier724);
+                if (identifier725 != 0)
+                    size += identifier1067.GetTagSize(7) + identifier1067.GetInt32Size(identifier725);
+                if (identifier726 != 0)
+                    size += identifier1067.GetTagSize(8) + identifier1067.GetInt32Size(identifier726);
+                if (identifier727 != 0)
+                    size += identifier1067.GetTagSize(9) + identifier1067.GetInt32Size(identifier727);
+                if (identifier728 != null)
+                {
+                    foreach (identifier737 element in identifier728)
+                    {
+                        if (element != null)
+                            size += identifier1067.GetTagSize(11) + identifier1067.GetMessageSize(element, sizeCacheId);
+                    }
+                }
+                if (identifier729 != null)
+                {
+                    foreach (identifier743 element in identifier729)
+                    {
+                        if (element != null)
+                            size += identifier1067.GetTagSize(12) + identifier1067.GetMessageSize(element, sizeCacheId);
+                    }
+                }
+                if (identifier730 != 0u)
+                    size += identifier1067.GetTagSize(13) + identifier1067.GetUInt32Size(identifier730);
+                if (identifier731 != 0u)
+                    size += identifier1067.GetTagSize(14) + identifier1067.GetUInt32Size(identifier731);
+                if (identifier732 != 0u)
+                    size += identifier1067.GetTagSize(15) + identifier1067.GetUInt32Size(identifier732);
+                if (identifier733 != 0u)
+                    size += identifier1067.GetTagSize(16) + identifier1067.GetUInt32Size(identifier733);
+                if (identifier734 != 0u)
+                    size += identifier1067.GetTagSize(17) + identifier1067.GetUInt32Size(identifier734);
+                if (identifier735 != 0u)
+                    size += identifier1067.GetTagSize(18) + identifier1067.GetUInt32Size(identifier735);
+                if (identifier736 != 0L)
+                    size += identifier1067.GetTagSize(19) + identifier1067.GetInt64Size(identifier736);
+                cachedSizeId = sizeCacheId;
+                cachedSize = size;
+                return size;
+            }
+        }
+
+        /// <summary>
+        /// One running room of the 510 report, encoded as the hello reply's RoomStat.
+        /// </summary>
+        public class identifier737 : ServerEndpointImpl.RoomStat
+        {
         }
 
         /// <summary>
@@ -1614,6 +2012,62 @@ namespace PlayerIOClient.Internal
             private object cachedSizeId;
             private int cachedSize;
             private List<int> un;
+
+            public void Serialize(identifier1068 writer, object sizeCacheId)
+            {
+                if (un != null)
+                {
+                    foreach (int element in un)
+                    {
+                        writer.WriteTag(1, identifier1046.Varint);
+                        writer.WriteInt32(element);
+                    }
+                }
+            }
+
+            public void Deserialize(identifier1066 reader)
+            {
+                int field;
+                identifier1046 wireType;
+                while (reader.ReadHeader(out field, out wireType))
+                {
+                    switch (field)
+                    {
+                        case 1:
+                            if (wireType == identifier1046.Varint)
+                            {
+                                if (un == null)
+                                    un = new List<int>();
+                                un.Add(reader.ReadInt32());
+                            }
+                            else
+                            {
+                                throw new identifier1061.identifier1062(1, "un");
+                            }
+                            break;
+                        default:
+                            reader.Skip(field, wireType);
+                            break;
+                    }
+                }
+            }
+
+            public int CalculateSize(object sizeCacheId)
+            {
+                if (cachedSizeId == sizeCacheId)
+                    return cachedSize;
+                int size = 0;
+                if (un != null)
+                {
+                    foreach (int element in un)
+                    {
+                        size += identifier1067.GetTagSize(1) + identifier1067.GetInt32Size(element);
+                    }
+                }
+                cachedSizeId = sizeCacheId;
+                cachedSize = size;
+                return size;
+            }
         }
    }
 }

@@ -12,6 +12,7 @@
  * need a new id.
  */
 using System;
+using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
@@ -19,6 +20,11 @@ namespace PlayerIOClient.Internal
     {
         public partial class identifier471 : global::Google.ProtocolBuffers.identifier1042
         {
+            private object cachedSizeId;
+            private int cachedSize;
+            public List<identifier462> identifier472;
+            public bool identifier473;
+
             /// <summary>
             /// Writes each non-null request as field 1, in list order, then field 2 only when it is
             /// true; a null or empty list writes nothing for field 1. CalculateSize sums the same
@@ -118,6 +124,88 @@ namespace PlayerIOClient.Internal
 				cachedSizeId = sizeCacheId; 
 				cachedSize = size; 
                 return size; 
+            }
+        }
+
+        /// <summary>
+        /// The state nested in the 301 and 304 replies, and each request of the 247 reply; neither
+        /// carries a field that this library reads.
+        /// </summary>
+        public class identifier138 : ProtocolBase.NullMessage
+        {
+        }
+
+        public class identifier462 : ProtocolBase.NullMessage
+        {
+        }
+
+        /// <summary>
+        /// Request for method 247: the request ids, each its own field-1 string.
+        /// </summary>
+        public class identifier469 : global::Google.ProtocolBuffers.identifier1042
+        {
+            private object cachedSizeId;
+            private int cachedSize;
+            public List<string> identifier470;
+
+            public void Serialize(global::Google.ProtocolBuffers.identifier1068 writer, object sizeCacheId)
+            {
+                if (identifier470 != null)
+                {
+                    foreach (string element in identifier470)
+                    {
+                        if (element != null)
+                        {
+                            writer.WriteTag(1, global::Google.ProtocolBuffers.identifier1046.LengthDelimited);
+                            writer.WriteString(element);
+                        }
+                    }
+                }
+            }
+
+            public void Deserialize(global::Google.ProtocolBuffers.identifier1066 reader)
+            {
+                int field;
+                global::Google.ProtocolBuffers.identifier1046 wireType;
+                while (reader.ReadHeader(out field, out wireType))
+                {
+                    switch (field)
+                    {
+                        case 1:
+                            if (wireType == global::Google.ProtocolBuffers.identifier1046.LengthDelimited)
+                            {
+                                if (identifier470 == null)
+                                    identifier470 = new List<string>();
+                                identifier470.Add(reader.ReadString());
+                            }
+                            else
+                            {
+                                throw new global::Google.ProtocolBuffers.identifier1061.identifier1062(1, "identifier470");
+                            }
+                            break;
+                        default:
+                            reader.Skip(field, wireType);
+                            break;
+                    }
+                }
+            }
+
+            public int CalculateSize(object sizeCacheId)
+            {
+                if (cachedSizeId == sizeCacheId)
+                    return cachedSize;
+                int size = 0;
+                if (identifier470 != null)
+                {
+                    foreach (string element in identifier470)
+                    {
+                        if (element != null)
+                            size += global::Google.ProtocolBuffers.identifier1067.GetTagSize(1) + global::Google.ProtocolBuffers.identifier1067.GetStringSize(element);
+                    }
+                }
+                cachedSizeId = sizeCacheId;
+                cachedSize = size;
+                return size;
             }
         }
 
