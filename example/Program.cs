@@ -1,4 +1,6 @@
-// Starts the stand-in API server and makes one call through a caller of each channel type.
+/*
+ * Starts the stand-in API server and makes one call through a caller of each channel type.
+ */
 using System;
 using System.Collections.Generic;
 using PlayerIOClient.Internal;
@@ -26,20 +28,32 @@ Console.WriteLine("Server: " + hello);
 
 class SignIn : Connection.QuickConnect_Caller<string>
 {
-    public override string Convert(Connection.QuickConnect_Output output) => output.UserId;
+    public override string Convert(Connection.QuickConnect_Output output)
+    {
+        return output.UserId;
+    }
 }
 
 class AddProgress : identifier117.identifier510<string>
 {
-    public override string Convert(identifier117.identifier507 output) => output.identifier508.identifier481 + " " + output.identifier508.identifier486 + "/" + output.identifier508.identifier485 + (output.identifier509 ? ", completed" : "");
+    public override string Convert(identifier117.identifier507 output)
+    {
+        return output.identifier508.identifier481 + " " + output.identifier508.identifier486 + "/" + output.identifier508.identifier485 + (output.identifier509 ? ", completed" : "");
+    }
 }
 
 class AddScore : ProtocolBase.AddLeaderboardRowCaller<string>
 {
-    public override string Convert(ProtocolBase.AddLeaderboardRowOutputMessage output) => output.OneScore.UserId + " scored " + output.OneScore.Score + ", rank " + output.OneScore.TopRank;
+    public override string Convert(ProtocolBase.AddLeaderboardRowOutputMessage output)
+    {
+        return output.OneScore.UserId + " scored " + output.OneScore.Score + ", rank " + output.OneScore.TopRank;
+    }
 }
 
 class Hello : ServerEndpointImpl.ServerCallerBase<string>
 {
-    public override string Convert(ServerEndpointImpl.ServerEndpointHelloResult output) => output.ServerId + " with " + output.ServerTypes + " port(s)";
+    public override string Convert(ServerEndpointImpl.ServerEndpointHelloResult output)
+    {
+        return output.ServerId;
+    }
 }

@@ -32,8 +32,8 @@ namespace PlayerIOClient.Internal
         {
             MemoryStream body = new MemoryStream();
             input.Serialize(new CodedOutputStream(body), new object());
-            HttpResponseMessage response = client.PostAsync(BaseUrl.TrimEnd('/') + "/api/" + method, new ByteArrayContent(body.ToArray())).Result;
-            CodedInputStream reader = new CodedInputStream(response.Content.ReadAsByteArrayAsync().Result);
+            HttpResponseMessage response = client.PostAsync(BaseUrl.TrimEnd('/') + "/api/" + method, new ByteArrayContent(body.ToArray())).GetAwaiter().GetResult();
+            CodedInputStream reader = new CodedInputStream(response.Content.ReadAsByteArrayAsync().GetAwaiter().GetResult());
             if (!response.IsSuccessStatusCode)
             {
                 TError error = new TError();
@@ -47,7 +47,8 @@ namespace PlayerIOClient.Internal
 
         /// <summary>
         /// Sends the request without waiting: the reply goes to success, an error reply to
-        /// onError. Either callback may be null.
+        /// onError, and any other failure to onError as a TError with code 0 and its message.
+        /// Either callback may be null.
         /// </summary>
         public void Call<TIn, TOut, TError>(int method, TIn input, Callback<TOut> success, Callback<TError> onError)
             where TIn : IProtoMessage
@@ -61,10 +62,10 @@ namespace PlayerIOClient.Internal
                 {
                     output = Call<TIn, TOut, TError>(method, input);
                 }
-                catch (TError error)
+                catch (Exception failure)
                 {
                     if (onError != null)
-                        onError(error);
+                        onError(failure as TError ?? (TError)Activator.CreateInstance(typeof(TError), 0, failure.Message));
                     return;
                 }
                 if (success != null)

@@ -23,12 +23,6 @@ namespace PlayerIOClient.Stubs
 {
     public class ApiServer : IDisposable
     {
-        /// <summary>
-        /// The library holds the RegisterUser messages but no caller or method number for them;
-        /// this server takes them under this number.
-        /// </summary>
-        public const int RegisterUserMethod = 403;
-
         public const int UnknownMethod = 1, UnknownUser = 2, InvalidPassword = 3, UnknownAchievement = 4,
             NotEnoughCoins = 5, AccessDenied = 6, NotSignedIn = 7;
 
@@ -39,17 +33,14 @@ namespace PlayerIOClient.Stubs
         private readonly Dictionary<string, int> scores = new Dictionary<string, int>();
         private readonly Dictionary<string, List<string>> machines = new Dictionary<string, List<string>>();
         private string user;
+        private string achievementsVersion = "1";
 
         /// <summary>Achievements of the game: Identifier (481), Title (482) and ProgressGoal (485).</summary>
         public List<identifier480> Achievements = new List<identifier480>();
-        /// <summary>Version string of the achievement list, returned by 271.</summary>
-        public string AchievementsVersion = "1";
         /// <summary>Coins per currency of the signed-in user.</summary>
         public Dictionary<string, int> Balances = new Dictionary<string, int>();
         /// <summary>Key that the server calls (504, 513) must carry.</summary>
         public string ClusterAccessKey = "cluster";
-        /// <summary>Segments and invitations that 304 and 307 stored.</summary>
-        public List<string> Segments = new List<string>(), Invitations = new List<string>();
 
         public string BaseUrl { get; }
 
@@ -117,25 +108,18 @@ namespace PlayerIOClient.Stubs
                     QuickConnect_Input signIn = Read<QuickConnect_Input>(reader);
                     SignIn(signIn.UsernameOrEmail, signIn.Password);
                     return new QuickConnect_Output { Token = Guid.NewGuid().ToString(), UserId = user };
-                case RegisterUserMethod:
-                    RegisterUser_Input register = Read<RegisterUser_Input>(reader);
-                    if (passwords.ContainsKey(register.Username))
-                        throw new PlayerIOError(AccessDenied, "User " + register.Username + " exists");
-                    passwords[register.Username] = register.Password;
-                    SignIn(register.Username, register.Password);
-                    return new RegisterUser_Output { Token = Guid.NewGuid().ToString(), UserId = user };
                 case 524:
                     identifier771 login = Read<identifier771>(reader);
                     SignIn(login.identifier772, login.identifier773);
                     return new identifier774 { identifier775 = Guid.NewGuid().ToString(), identifier776 = user };
                 case 247:
-                    return new identifier471 { identifier472 = Read<identifier469>(reader).identifier470.Select(id => new identifier462()).ToList() };
+                    return new identifier471 { identifier472 = (Read<identifier469>(reader).identifier470 ?? new List<string>()).Select(id => new identifier462()).ToList() };
                 case 271:
                     identifier475 list = Read<identifier475>(reader);
-                    return new identifier477 { identifier478 = AchievementsVersion, identifier479 = list.identifier476 == AchievementsVersion ? new List<identifier480>() : Achievements.Select(Copy).ToList() };
+                    return new identifier477 { identifier478 = achievementsVersion, identifier479 = list.identifier476 == achievementsVersion ? new List<identifier480>() : Achievements.Select(Copy).ToList() };
                 case 274:
                     identifier491 users = new identifier491 { identifier492 = new List<identifier493>() };
-                    foreach (string id in Read<identifier489>(reader).identifier490)
+                    foreach (string id in Read<identifier489>(reader).identifier490 ?? new List<string>())
                         users.identifier492.Add(new identifier493 { identifier494 = id, identifier495 = progress.ContainsKey(id) ? progress[id] : new List<identifier480>() });
                     return users;
                 case 277:
@@ -157,18 +141,17 @@ namespace PlayerIOClient.Stubs
                     CurrentUser();
                     return new identifier525 { identifier526 = new identifier138() };
                 case 304:
-                    Segments.AddRange(Read<identifier528>(reader).identifier529);
+                    Read<identifier528>(reader);
                     return new identifier530 { identifier531 = new identifier138() };
                 case 307:
-                    identifier533 invite = Read<identifier533>(reader);
-                    Invitations.Add(invite.identifier534 + " " + invite.identifier535);
+                    Read<identifier533>(reader);
                     return new identifier536();
                 case 311:
-                    foreach (AddLeaderboardRowInputMessage row in Read<WriteEventsInputMessage>(reader).Events)
-                        scores[row.UserId] = row.Score;
+                    foreach (AddLeaderboardRowInputMessage row in Read<WriteEventsInputMessage>(reader).Events ?? new List<AddLeaderboardRowInputMessage>())
+                        scores[row.UserId ?? ""] = row.Score;
                     return new NullMessage();
                 case 351:
-                    return new GetRangeLeaderboardOutputMessage { OneScores = Read<RemoveUsersLeaderboardInputMessage>(reader).UserIds.Where(scores.ContainsKey).Select(Row).ToList() };
+                    return new GetRangeLeaderboardOutputMessage { OneScores = (Read<RemoveUsersLeaderboardInputMessage>(reader).UserIds ?? new List<string>()).Where(scores.ContainsKey).Select(Row).ToList() };
                 case 354:
                     scores[CurrentUser()] = Read<AddLeaderboardScoreInputMessage>(reader).Score;
                     return new AddLeaderboardRowOutputMessage { OneScore = Row(user) };
@@ -185,10 +168,11 @@ namespace PlayerIOClient.Stubs
                 case 314:
                     DebitWalletInputMessage debit = Read<DebitWalletInputMessage>(reader);
                     CurrentUser();
-                    int balance = debit.Currency != null && Balances.ContainsKey(debit.Currency) ? Balances[debit.Currency] : 0;
+                    string currency = debit.Currency ?? "";
+                    int balance = Balances.ContainsKey(currency) ? Balances[currency] : 0;
                     if (debit.Amount > balance)
-                        throw new PlayerIOError(NotEnoughCoins, "Balance of " + debit.Currency + " is " + balance);
-                    Balances[debit.Currency] = balance - debit.Amount;
+                        throw new PlayerIOError(NotEnoughCoins, "Balance of " + currency + " is " + balance);
+                    Balances[currency] = balance - debit.Amount;
                     return new DebitWalletOutputMessage();
                 case 317:
                     CurrentUser();
@@ -196,18 +180,19 @@ namespace PlayerIOClient.Stubs
                 case 504:
                     InternalHello hello = Read<InternalHello>(reader);
                     CheckKey(hello.ClusterAccessKey);
-                    return new ServerEndpointHelloResult { ServerId = hello.MachineName + "/" + hello.MachineId, ServerTypes = hello.Ports == null ? 0 : hello.Ports.Count, ServerUnixTimeUtc = DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
+                    return new ServerEndpointHelloResult { ServerId = hello.MachineName + "/" + hello.MachineId };
                 case 510:
                     identifier719 stats = Read<identifier719>(reader);
-                    return new identifier760 { identifier761 = stats.identifier720, identifier762 = stats.identifier728.Select(room => room.ExtendedRoomId).ToList() };
+                    return new identifier760 { identifier761 = stats.identifier720, identifier762 = (stats.identifier728 ?? new List<identifier737>()).Select(room => room.ExtendedRoomId).ToList() };
                 case 513:
                     identifier764 machine = Read<identifier764>(reader);
                     CheckKey(machine.identifier765);
-                    if (!machines.ContainsKey(machine.identifier766))
-                        machines[machine.identifier766] = new List<string>();
-                    if (!machines[machine.identifier766].Contains(machine.identifier767))
-                        machines[machine.identifier766].Add(machine.identifier767);
-                    return new identifier768 { identifier769 = machines[machine.identifier766].ToList() };
+                    string cluster = machine.identifier766 ?? "";
+                    if (!machines.ContainsKey(cluster))
+                        machines[cluster] = new List<string>();
+                    if (!machines[cluster].Contains(machine.identifier767 ?? ""))
+                        machines[cluster].Add(machine.identifier767 ?? "");
+                    return new identifier768 { identifier769 = machines[cluster].ToList() };
                 default:
                     throw new PlayerIOError(UnknownMethod, "Unknown method " + method);
             }

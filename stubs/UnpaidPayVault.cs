@@ -8,16 +8,13 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Stubs
 {
-    public class UnpaidPayVault : PayVault
+    public sealed class UnpaidPayVault : PayVault
     {
         public const int NotPaid = 1;
 
-        protected int coins;
-        protected VaultItem[] items = new VaultItem[0];
+        public override int Coins { get { return 0; } }
 
-        public override int Coins { get { return coins; } }
-
-        public override VaultItem[] Items { get { return items; } }
+        public override VaultItem[] Items { get { return new VaultItem[0]; } }
 
         public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback)
         {

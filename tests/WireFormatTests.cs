@@ -1,3 +1,6 @@
+/*
+ * Each message family written, sized and read back in the wire format, and the reader's error path.
+ */
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -78,6 +81,30 @@ public class WireFormatTests
         Assert.Equal(new uint[] { 1, 4000000000 }, room.OnlineUserIds);
         Assert.Equal(new[] { "t" }, room.OnlinePlayerTokens);
         Assert.Equal(123456789012, Assert.Single(back.UsedResources).MaxCPUTime);
+    }
+
+    [Fact]
+    public void ServerReportAndItsReplyKeepTheirFields()
+    {
+        identifier117.identifier719 report = RoundTrip<identifier117.identifier719>(new identifier117.identifier719
+        {
+            identifier720 = "s1",
+            identifier723 = -3,
+            identifier728 = new List<identifier117.identifier737> { new identifier117.identifier737 { ExtendedRoomId = "room", OnlineCount = 2 } },
+            identifier729 = new List<identifier117.identifier743> { new identifier117.identifier743() },
+            identifier735 = 4000000000,
+            identifier736 = 1L << 40,
+        });
+        Assert.Equal("s1", report.identifier720);
+        Assert.Equal(-3, report.identifier723);
+        Assert.Equal(2, Assert.Single(report.identifier728).OnlineCount);
+        Assert.Single(report.identifier729);
+        Assert.Equal(4000000000, report.identifier735);
+        Assert.Equal(1L << 40, report.identifier736);
+
+        identifier117.identifier760 reply = RoundTrip<identifier117.identifier760>(new identifier117.identifier760 { identifier761 = "", identifier762 = new List<string> { "a", null, "b" } });
+        Assert.Equal("", reply.identifier761);
+        Assert.Equal(new[] { "a", "b" }, reply.identifier762);
     }
 
     [Fact]
