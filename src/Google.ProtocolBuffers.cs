@@ -1,8 +1,10 @@
 /*
  * The wire-format runtime that every message class in this library is written against: the
  * message contract, a writer, a reader, the size helpers, the wire types and the wrong-wire-type
- * exception. The files reach these types under several names; GlobalUsings.cs points each of
- * those names at the one type here.
+ * exception. The files reach these types under several names; GlobalUsings.cs points most of
+ * those names at the one type here. WireFormat.WireType and ProtobufErrors'
+ * InvalidWireTypeException are nested names, which an alias cannot give, so they are second
+ * types: an enum with the same values and a subclass of identifier1062.
  */
 using System;
 using System.IO;

@@ -18,58 +18,57 @@ namespace PlayerIOClient.Internal {
 
         public partial class AddLeaderboardRowInputMessage : LiteMessage {
 
-            private object cachedSizeId;
-            private int cachedSize;
-            public string UserId;
-            public int Score;
+            object cachedSizeId;
+            int cachedSize;
 
-            public void Serialize(CodedOutputStream writer, object sizeCacheId)
-            {
-                if (UserId != null)
-                {
+            string _UserId;
+            int _Score;
+
+            public string UserId { get { return _UserId; } set { _UserId = value; } }
+            public int Score { get { return _Score; } set { _Score = value; } }
+
+            public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+
+                if (UserId != null) {
                     writer.WriteTag(1, WireFormat.WireType.LengthDelimited);
-                    writer.WriteString(UserId);
+                    writer.WriteString(_UserId);
                 }
-                if (Score != 0)
-                {
+
+                if (Score != 0) {
                     writer.WriteTag(2, WireFormat.WireType.Varint);
                     writer.WriteInt32(Score);
                 }
             }
 
-            public void Deserialize(CodedInputStream reader)
-            {
-                int field;
-                WireFormat.WireType wireType;
-                while (reader.ReadHeader(out field, out wireType))
-                {
-                    switch (field)
-                    {
+            public void Deserialize(CodedInputStream reader) {
+
+                int fieldHeader; WireFormat.WireType fieldType;
+
+                while (reader.ReadHeader(out fieldHeader, out fieldType))
+
+                    switch (fieldHeader) {
                         case 1:
-                            if (wireType == WireFormat.WireType.LengthDelimited)
-                            {
+                            if (fieldType == WireFormat.WireType.LengthDelimited) {
+
                                 UserId = reader.ReadString();
-                            }
-                            else
-                            {
+
+                            } else
                                 throw new InvalidProtocolBufferException(1, "UserId");
-                            }
                             break;
+
                         case 2:
-                            if (wireType == WireFormat.WireType.Varint)
-                            {
+                            if (fieldType == WireFormat.WireType.Varint) {
+
                                 Score = reader.ReadInt32();
-                            }
-                            else
-                            {
+
+                            } else
                                 throw new InvalidProtocolBufferException(2, "Score");
-                            }
                             break;
+
                         default:
-                            reader.Skip(field, wireType);
+                            reader.Skip(fieldHeader, fieldType);
                             break;
                     }
-                }
             }
 
             /// <summary>
@@ -108,68 +107,62 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class WriteEventsInputMessage : LiteMessage {
 
-            private object cachedSizeId;
-            private int cachedSize;
-            public List<AddLeaderboardRowInputMessage> Events;
+            object cachedSizeId;
+            int cachedSize;
 
-            public void Serialize(CodedOutputStream writer, object sizeCacheId)
-            {
-                if (Events != null)
-                {
-                    foreach (AddLeaderboardRowInputMessage element in Events)
-                    {
-                        if (element != null)
-                        {
+            List<AddLeaderboardRowInputMessage> _Events;
+
+            public List<AddLeaderboardRowInputMessage> Events { get { return _Events; } set { _Events = value; } }
+
+            public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+
+                if (Events != null && Events.Count > 0)
+                    foreach (var element in Events)
+                        if (element != null) {
                             writer.WriteTag(1, WireFormat.WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
-                    }
-                }
             }
 
-            public void Deserialize(CodedInputStream reader)
-            {
-                int field;
-                WireFormat.WireType wireType;
-                while (reader.ReadHeader(out field, out wireType))
-                {
-                    switch (field)
-                    {
+            public void Deserialize(CodedInputStream reader) {
+
+                int fieldHeader; WireFormat.WireType fieldType;
+
+                while (reader.ReadHeader(out fieldHeader, out fieldType))
+
+                    switch (fieldHeader) {
                         case 1:
-                            if (wireType == WireFormat.WireType.LengthDelimited)
-                            {
-                                if (Events == null)
-                                    Events = new List<AddLeaderboardRowInputMessage>();
-                                Events.Add(reader.ReadMessage(new AddLeaderboardRowInputMessage()));
-                            }
-                            else
-                            {
+                            if (fieldType == WireFormat.WireType.LengthDelimited) {
+
+                                if (Events == null) Events = new List<AddLeaderboardRowInputMessage>();
+                                this.Events.Add(reader.ReadMessage(new AddLeaderboardRowInputMessage()));
+
+                            } else
                                 throw new InvalidProtocolBufferException(1, "Events");
-                            }
                             break;
+
                         default:
-                            reader.Skip(field, wireType);
+                            reader.Skip(fieldHeader, fieldType);
                             break;
                     }
-                }
             }
 
-            public int CalculateSize(object sizeCacheId)
-            {
+            public int CalculateSize(object sizeCacheId) {
+
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
-                int size = 0;
-                if (Events != null)
-                {
-                    foreach (AddLeaderboardRowInputMessage element in Events)
-                    {
+
+                int result = 0;
+
+                if (Events != null && Events.Count > 0)
+                    foreach (var element in Events)
                         if (element != null)
-                            size += CodedOutputStream.GetTagSize(1) + CodedOutputStream.GetMessageSize(element, sizeCacheId);
-                    }
-                }
+                            result += CodedOutputStream.GetTagSize(1) + CodedOutputStream.GetMessageSize(element, sizeCacheId);
+
                 cachedSizeId = sizeCacheId;
-                cachedSize = size;
-                return size;
+                cachedSize = result;
+
+                return result;
             }
         }
 

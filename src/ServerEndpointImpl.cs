@@ -859,301 +859,378 @@ namespace PlayerIOClient.Internal
 		/// </summary>
 		public class InternalHello : IProtoMessage
 		{
+			string _ClusterAccessKey;
+			public string ClusterAccessKey
+			{
+				get { return _ClusterAccessKey; }
+				set { _ClusterAccessKey = value; }
+			}
+
+			bool _IsDevelopmentServer;
+			public bool IsDevelopmentServer
+			{
+				get { return _IsDevelopmentServer; }
+				set { _IsDevelopmentServer = value; }
+			}
+
+			List<int> _Ports;
+			public List<int> Ports
+			{
+				get { return _Ports; }
+				set { _Ports = value; }
+			}
+
+			string _MachineName;
+			public string MachineName
+			{
+				get { return _MachineName; }
+				set { _MachineName = value; }
+			}
+
+			string _Version;
+			public string Version
+			{
+				get { return _Version; }
+				set { _Version = value; }
+			}
+
+			string _MachineId;
+			public string MachineId
+			{
+				get { return _MachineId; }
+				set { _MachineId = value; }
+			}
+
+			string _os;
+			public string os
+			{
+				get { return _os; }
+				set { _os = value; }
+			}
+
+			string _cpu;
+			public string cpu
+			{
+				get { return _cpu; }
+				set { _cpu = value; }
+			}
+
+			uint _cpuCores;
+			public uint cpuCores
+			{
+				get { return _cpuCores; }
+				set { _cpuCores = value; }
+			}
+
+			uint _cpuLogicalCores;
+			public uint cpuLogicalCores
+			{
+				get { return _cpuLogicalCores; }
+				set { _cpuLogicalCores = value; }
+			}
+
+			uint _cpuAddressWidth;
+			public uint cpuAddressWidth
+			{
+				get { return _cpuAddressWidth; }
+				set { _cpuAddressWidth = value; }
+			}
+
+			uint _cpuMaxClockSpeed;
+			public uint cpuMaxClockSpeed
+			{
+				get { return _cpuMaxClockSpeed; }
+				set { _cpuMaxClockSpeed = value; }
+			}
+
+			uint _ramMegabytes;
+			public uint ramMegabytes
+			{
+				get { return _ramMegabytes; }
+				set { _ramMegabytes = value; }
+			}
+
+			uint _ramSpeed;
+			public uint ramSpeed
+			{
+				get { return _ramSpeed; }
+				set { _ramSpeed = value; }
+			}
+
 			private object cachedSizeId;
 			private int cachedSize;
-			public string ClusterAccessKey;
-			public bool IsDevelopmentServer;
-			public List<int> Ports;
-			public string MachineName;
-			public string Version;
-			public string MachineId;
-			public string os;
-			public string cpu;
-			public uint cpuCores;
-			public uint cpuLogicalCores;
-			public uint cpuAddressWidth;
-			public uint cpuMaxClockSpeed;
-			public uint ramMegabytes;
-			public uint ramSpeed;
-
-			public void Serialize(CodedOutputStream writer, object sizeCacheId)
-			{
-			    if (ClusterAccessKey != null)
-			    {
-			        writer.WriteTag(1, WireType.LengthDelimited);
-			        writer.WriteString(ClusterAccessKey);
-			    }
-			    if (IsDevelopmentServer)
-			    {
-			        writer.WriteTag(2, WireType.Varint);
-			        writer.WriteBool(IsDevelopmentServer);
-			    }
-			    if (Ports != null)
-			    {
-			        foreach (int element in Ports)
-			        {
-			            writer.WriteTag(3, WireType.Varint);
-			            writer.WriteInt32(element);
-			        }
-			    }
-			    if (MachineName != null)
-			    {
-			        writer.WriteTag(4, WireType.LengthDelimited);
-			        writer.WriteString(MachineName);
-			    }
-			    if (Version != null)
-			    {
-			        writer.WriteTag(5, WireType.LengthDelimited);
-			        writer.WriteString(Version);
-			    }
-			    if (MachineId != null)
-			    {
-			        writer.WriteTag(6, WireType.LengthDelimited);
-			        writer.WriteString(MachineId);
-			    }
-			    if (os != null)
-			    {
-			        writer.WriteTag(7, WireType.LengthDelimited);
-			        writer.WriteString(os);
-			    }
-			    if (cpu != null)
-			    {
-			        writer.WriteTag(8, WireType.LengthDelimited);
-			        writer.WriteString(cpu);
-			    }
-			    if (cpuCores != 0u)
-			    {
-			        writer.WriteTag(9, WireType.Varint);
-			        writer.WriteUInt32(cpuCores);
-			    }
-			    if (cpuLogicalCores != 0u)
-			    {
-			        writer.WriteTag(10, WireType.Varint);
-			        writer.WriteUInt32(cpuLogicalCores);
-			    }
-			    if (cpuAddressWidth != 0u)
-			    {
-			        writer.WriteTag(11, WireType.Varint);
-			        writer.WriteUInt32(cpuAddressWidth);
-			    }
-			    if (cpuMaxClockSpeed != 0u)
-			    {
-			        writer.WriteTag(12, WireType.Varint);
-			        writer.WriteUInt32(cpuMaxClockSpeed);
-			    }
-			    if (ramMegabytes != 0u)
-			    {
-			        writer.WriteTag(13, WireType.Varint);
-			        writer.WriteUInt32(ramMegabytes);
-			    }
-			    if (ramSpeed != 0u)
-			    {
-			        writer.WriteTag(14, WireType.Varint);
-			        writer.WriteUInt32(ramSpeed);
-			    }
+			
+			public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+				if (_ClusterAccessKey != null) {
+					writer.WriteTag(1, WireType.LengthDelimited);
+					writer.WriteString(_ClusterAccessKey);
+				}
+				if (_IsDevelopmentServer != false) {
+					writer.WriteTag(2, WireType.Varint);
+					writer.WriteBool(_IsDevelopmentServer);
+				}
+				if (_Ports != null && _Ports.Count > 0) {
+					foreach (int val in _Ports) {
+						writer.WriteTag(3, WireType.Varint);
+						writer.WriteInt32(val);
+					}
+				}
+				if (_MachineName != null) {
+					writer.WriteTag(4, WireType.LengthDelimited);
+					writer.WriteString(_MachineName);
+				}
+				if (_Version != null) {
+					writer.WriteTag(5, WireType.LengthDelimited);
+					writer.WriteString(_Version);
+				}
+				if (_MachineId != null) {
+					writer.WriteTag(6, WireType.LengthDelimited);
+					writer.WriteString(_MachineId);
+				}
+				if (_os != null) {
+					writer.WriteTag(7, WireType.LengthDelimited);
+					writer.WriteString(_os);
+				}
+				if (_cpu != null) {
+					writer.WriteTag(8, WireType.LengthDelimited);
+					writer.WriteString(_cpu);
+				}
+				if (_cpuCores != (uint)0) {
+					writer.WriteTag(9, WireType.Varint);
+					writer.WriteUInt32(_cpuCores);
+				}
+				if (_cpuLogicalCores != (uint)0) {
+					writer.WriteTag(10, WireType.Varint);
+					writer.WriteUInt32(_cpuLogicalCores);
+				}
+				if (_cpuAddressWidth != (uint)0) {
+					writer.WriteTag(11, WireType.Varint);
+					writer.WriteUInt32(_cpuAddressWidth);
+				}
+				if (_cpuMaxClockSpeed != (uint)0) {
+					writer.WriteTag(12, WireType.Varint);
+					writer.WriteUInt32(_cpuMaxClockSpeed);
+				}
+				if (_ramMegabytes != (uint)0) {
+					writer.WriteTag(13, WireType.Varint);
+					writer.WriteUInt32(_ramMegabytes);
+				}
+				if (_ramSpeed != (uint)0) {
+					writer.WriteTag(14, WireType.Varint);
+					writer.WriteUInt32(_ramSpeed);
+				}
 			}
 
-			public void Deserialize(CodedInputStream reader)
-			{
-			    int field;
-			    WireType wireType;
-			    while (reader.ReadHeader(out field, out wireType))
-			    {
-			        switch (field)
-			        {
-			            case 1:
-			                if (wireType == WireType.LengthDelimited)
-			                {
-			                    ClusterAccessKey = reader.ReadString();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(1, "ClusterAccessKey");
-			                }
-			                break;
-			            case 2:
-			                if (wireType == WireType.Varint)
-			                {
-			                    IsDevelopmentServer = reader.ReadBool();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(2, "IsDevelopmentServer");
-			                }
-			                break;
-			            case 3:
-			                if (wireType == WireType.Varint)
-			                {
-			                    if (Ports == null)
-			                        Ports = new List<int>();
-			                    Ports.Add(reader.ReadInt32());
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(3, "Ports");
-			                }
-			                break;
-			            case 4:
-			                if (wireType == WireType.LengthDelimited)
-			                {
-			                    MachineName = reader.ReadString();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(4, "MachineName");
-			                }
-			                break;
-			            case 5:
-			                if (wireType == WireType.LengthDelimited)
-			                {
-			                    Version = reader.ReadString();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(5, "Version");
-			                }
-			                break;
-			            case 6:
-			                if (wireType == WireType.LengthDelimited)
-			                {
-			                    MachineId = reader.ReadString();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(6, "MachineId");
-			                }
-			                break;
-			            case 7:
-			                if (wireType == WireType.LengthDelimited)
-			                {
-			                    os = reader.ReadString();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(7, "os");
-			                }
-			                break;
-			            case 8:
-			                if (wireType == WireType.LengthDelimited)
-			                {
-			                    cpu = reader.ReadString();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(8, "cpu");
-			                }
-			                break;
-			            case 9:
-			                if (wireType == WireType.Varint)
-			                {
-			                    cpuCores = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(9, "cpuCores");
-			                }
-			                break;
-			            case 10:
-			                if (wireType == WireType.Varint)
-			                {
-			                    cpuLogicalCores = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(10, "cpuLogicalCores");
-			                }
-			                break;
-			            case 11:
-			                if (wireType == WireType.Varint)
-			                {
-			                    cpuAddressWidth = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(11, "cpuAddressWidth");
-			                }
-			                break;
-			            case 12:
-			                if (wireType == WireType.Varint)
-			                {
-			                    cpuMaxClockSpeed = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(12, "cpuMaxClockSpeed");
-			                }
-			                break;
-			            case 13:
-			                if (wireType == WireType.Varint)
-			                {
-			                    ramMegabytes = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(13, "ramMegabytes");
-			                }
-			                break;
-			            case 14:
-			                if (wireType == WireType.Varint)
-			                {
-			                    ramSpeed = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(14, "ramSpeed");
-			                }
-			                break;
-			            default:
-			                reader.Skip(field, wireType);
-			                break;
-			        }
-			    }
+
+			public void Deserialize(CodedInputStream reader) {
+				int fieldNumber;
+				WireType wireType;
+				while (reader.ReadHeader(out fieldNumber, out wireType))
+				{
+					switch (fieldNumber)
+					{
+					case 1:
+						if (wireType == WireType.LengthDelimited) {
+							ClusterAccessKey = reader.ReadString();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(1, "ClusterAccessKey");
+						}
+						break;
+					case 2:
+						if (wireType == WireType.Varint) {
+							IsDevelopmentServer = reader.ReadBool();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(2, "IsDevelopmentServer");
+						}
+						break;
+					case 3:
+						if (wireType == WireType.Varint) {
+							if (Ports == null)
+								Ports = new List<int>();
+							Ports.Add(reader.ReadInt32());
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(3, "Ports");
+						}
+						break;
+					case 4:
+						if (wireType == WireType.LengthDelimited) {
+							MachineName = reader.ReadString();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(4, "MachineName");
+						}
+						break;
+					case 5:
+						if (wireType == WireType.LengthDelimited) {
+							Version = reader.ReadString();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(5, "Version");
+						}
+						break;
+					case 6:
+						if (wireType == WireType.LengthDelimited) {
+							MachineId = reader.ReadString();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(6, "MachineId");
+						}
+						break;
+					case 7:
+						if (wireType == WireType.LengthDelimited) {
+							os = reader.ReadString();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(7, "os");
+						}
+						break;
+					case 8:
+						if (wireType == WireType.LengthDelimited) {
+							cpu = reader.ReadString();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(8, "cpu");
+						}
+						break;
+					case 9:
+						if (wireType == WireType.Varint) {
+							cpuCores = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(9, "cpuCores");
+						}
+						break;
+					case 10:
+						if (wireType == WireType.Varint) {
+							cpuLogicalCores = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(10, "cpuLogicalCores");
+						}
+						break;
+					case 11:
+						if (wireType == WireType.Varint) {
+							cpuAddressWidth = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(11, "cpuAddressWidth");
+						}
+						break;
+					case 12:
+						if (wireType == WireType.Varint) {
+							cpuMaxClockSpeed = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(12, "cpuMaxClockSpeed");
+						}
+						break;
+					case 13:
+						if (wireType == WireType.Varint) {
+							ramMegabytes = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(13, "ramMegabytes");
+						}
+						break;
+					case 14:
+						if (wireType == WireType.Varint) {
+							ramSpeed = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(14, "ramSpeed");
+						}
+						break;
+					default:
+						reader.Skip(fieldNumber, wireType);
+						break;
+					}
+				}
 			}
 
-			public int CalculateSize(object sizeCacheId)
-			{
-			    if (cachedSizeId == sizeCacheId)
-			        return cachedSize;
-			    int size = 0;
-			    if (ClusterAccessKey != null)
-			        size += WireSize.GetTagSize(1) + WireSize.GetStringSize(ClusterAccessKey);
-			    if (IsDevelopmentServer)
-			        size += WireSize.GetTagSize(2) + WireSize.GetBoolSize(IsDevelopmentServer);
-			    if (Ports != null)
-			    {
-			        foreach (int element in Ports)
-			        {
-			            size += WireSize.GetTagSize(3) + WireSize.GetInt32Size(element);
-			        }
-			    }
-			    if (MachineName != null)
-			        size += WireSize.GetTagSize(4) + WireSize.GetStringSize(MachineName);
-			    if (Version != null)
-			        size += WireSize.GetTagSize(5) + WireSize.GetStringSize(Version);
-			    if (MachineId != null)
-			        size += WireSize.GetTagSize(6) + WireSize.GetStringSize(MachineId);
-			    if (os != null)
-			        size += WireSize.GetTagSize(7) + WireSize.GetStringSize(os);
-			    if (cpu != null)
-			        size += WireSize.GetTagSize(8) + WireSize.GetStringSize(cpu);
-			    if (cpuCores != 0u)
-			        size += WireSize.GetTagSize(9) + WireSize.GetUInt32Size(cpuCores);
-			    if (cpuLogicalCores != 0u)
-			        size += WireSize.GetTagSize(10) + WireSize.GetUInt32Size(cpuLogicalCores);
-			    if (cpuAddressWidth != 0u)
-			        size += WireSize.GetTagSize(11) + WireSize.GetUInt32Size(cpuAddressWidth);
-			    if (cpuMaxClockSpeed != 0u)
-			        size += WireSize.GetTagSize(12) + WireSize.GetUInt32Size(cpuMaxClockSpeed);
-			    if (ramMegabytes != 0u)
-			        size += WireSize.GetTagSize(13) + WireSize.GetUInt32Size(ramMegabytes);
-			    if (ramSpeed != 0u)
-			        size += WireSize.GetTagSize(14) + WireSize.GetUInt32Size(ramSpeed);
-			    cachedSizeId = sizeCacheId;
-			    cachedSize = size;
-			    return size;
+
+			public int CalculateSize(object sizeCacheId) {
+				if (cachedSizeId == sizeCacheId) return cachedSize;
+				int size = 0;
+				if (_ClusterAccessKey != null)
+				{
+					size += WireSize.GetTagSize(1)
+						+
+						WireSize.GetStringSize(ClusterAccessKey);
+				}
+				if (_IsDevelopmentServer != false)
+				{
+					size += WireSize.GetTagSize(2)
+						+
+						WireSize.GetBoolSize(IsDevelopmentServer);
+				}
+				if (_Ports != null && _Ports.Count > 0) {
+					foreach (int val in Ports)
+					{
+						size += WireSize.GetTagSize(3)
+							+ WireSize.GetInt32Size(val);
+					}
+				}
+				if (_MachineName != null)
+				{
+					size += WireSize.GetTagSize(4)
+						+
+						WireSize.GetStringSize(MachineName);
+				}
+				if (_Version != null)
+				{
+					size += WireSize.GetTagSize(5)
+						+
+						WireSize.GetStringSize(Version);
+				}
+				if (_MachineId != null)
+				{
+					size += WireSize.GetTagSize(6)
+						+
+						WireSize.GetStringSize(MachineId);
+				}
+				if (_os != null)
+				{
+					size += WireSize.GetTagSize(7)
+						+
+						WireSize.GetStringSize(os);
+				}
+				if (_cpu != null)
+				{
+					size += WireSize.GetTagSize(8)
+						+
+						WireSize.GetStringSize(cpu);
+				}
+				if (_cpuCores != (uint)0)
+				{
+					size += WireSize.GetTagSize(9)
+						+
+						WireSize.GetUInt32Size(cpuCores);
+				}
+				if (_cpuLogicalCores != (uint)0)
+				{
+					size += WireSize.GetTagSize(10)
+						+
+						WireSize.GetUInt32Size(cpuLogicalCores);
+				}
+				if (_cpuAddressWidth != (uint)0)
+				{
+					size += WireSize.GetTagSize(11)
+						+
+						WireSize.GetUInt32Size(cpuAddressWidth);
+				}
+				if (_cpuMaxClockSpeed != (uint)0)
+				{
+					size += WireSize.GetTagSize(12)
+						+
+						WireSize.GetUInt32Size(cpuMaxClockSpeed);
+				}
+				if (_ramMegabytes != (uint)0)
+				{
+					size += WireSize.GetTagSize(13)
+						+
+						WireSize.GetUInt32Size(ramMegabytes);
+				}
+				if (_ramSpeed != (uint)0)
+				{
+					size += WireSize.GetTagSize(14)
+						+
+						WireSize.GetUInt32Size(ramSpeed);
+				}
+				this.cachedSizeId = sizeCacheId;
+				this.cachedSize = size;
+				return size;
 			}
 		}
-
+		
 		public partial class ResourceStat : IProtoMessage
 		{
 			/// <summary>
@@ -1279,305 +1356,303 @@ namespace PlayerIOClient.Internal
 				set { _MaxCacheItems = value; }
 			}
 
-			public void Serialize(CodedOutputStream writer, object sizeCacheId)
-			{
-			    if (MaxCPU != 0u)
-			    {
-			        writer.WriteTag(1, WireType.Varint);
-			        writer.WriteUInt32(MaxCPU);
-			    }
-			    if (MaxCPUTime != 0L)
-			    {
-			        writer.WriteTag(2, WireType.Varint);
-			        writer.WriteInt64(MaxCPUTime);
-			    }
-			    if (MaxMemory != 0u)
-			    {
-			        writer.WriteTag(3, WireType.Varint);
-			        writer.WriteUInt32(MaxMemory);
-			    }
-			    if (MaxNetworkIn != 0u)
-			    {
-			        writer.WriteTag(4, WireType.Varint);
-			        writer.WriteUInt32(MaxNetworkIn);
-			    }
-			    if (MaxNetworkOut != 0u)
-			    {
-			        writer.WriteTag(5, WireType.Varint);
-			        writer.WriteUInt32(MaxNetworkOut);
-			    }
-			    if (MaxNetworkSockets != 0u)
-			    {
-			        writer.WriteTag(6, WireType.Varint);
-			        writer.WriteUInt32(MaxNetworkSockets);
-			    }
-			    if (MaxDatabaseKeysRead != 0u)
-			    {
-			        writer.WriteTag(7, WireType.Varint);
-			        writer.WriteUInt32(MaxDatabaseKeysRead);
-			    }
-			    if (MaxDatabaseKeysWritten != 0u)
-			    {
-			        writer.WriteTag(8, WireType.Varint);
-			        writer.WriteUInt32(MaxDatabaseKeysWritten);
-			    }
-			    if (MaxDatabaseBytesRead != 0u)
-			    {
-			        writer.WriteTag(9, WireType.Varint);
-			        writer.WriteUInt32(MaxDatabaseBytesRead);
-			    }
-			    if (MaxDatabaseBytesWritten != 0u)
-			    {
-			        writer.WriteTag(10, WireType.Varint);
-			        writer.WriteUInt32(MaxDatabaseBytesWritten);
-			    }
-			    if (MaxDatabaseQueries != 0u)
-			    {
-			        writer.WriteTag(11, WireType.Varint);
-			        writer.WriteUInt32(MaxDatabaseQueries);
-			    }
-			    if (MaxDatabaseQueriesReturned != 0u)
-			    {
-			        writer.WriteTag(12, WireType.Varint);
-			        writer.WriteUInt32(MaxDatabaseQueriesReturned);
-			    }
-			    if (MaxCacheWrites != 0u)
-			    {
-			        writer.WriteTag(13, WireType.Varint);
-			        writer.WriteUInt32(MaxCacheWrites);
-			    }
-			    if (MaxCacheMisses != 0u)
-			    {
-			        writer.WriteTag(14, WireType.Varint);
-			        writer.WriteUInt32(MaxCacheMisses);
-			    }
-			    if (MaxCacheHits != 0u)
-			    {
-			        writer.WriteTag(15, WireType.Varint);
-			        writer.WriteUInt32(MaxCacheHits);
-			    }
-			    if (MaxCacheItems != 0u)
-			    {
-			        writer.WriteTag(16, WireType.Varint);
-			        writer.WriteUInt32(MaxCacheItems);
-			    }
+			public void Serialize(CodedOutputStream writer, object sizeCacheId) {
+				if (_MaxCPU != (uint)0) {
+					writer.WriteTag(1, WireType.Varint);
+					writer.WriteUInt32(_MaxCPU);
+				}
+				if (_MaxCPUTime != (long)0) {
+					writer.WriteTag(2, WireType.Varint);
+					writer.WriteInt64(_MaxCPUTime);
+				}
+				if (_MaxMemory != (uint)0) {
+					writer.WriteTag(3, WireType.Varint);
+					writer.WriteUInt32(_MaxMemory);
+				}
+				if (_MaxNetworkIn != (uint)0) {
+					writer.WriteTag(4, WireType.Varint);
+					writer.WriteUInt32(_MaxNetworkIn);
+				}
+				if (_MaxNetworkOut != (uint)0) {
+					writer.WriteTag(5, WireType.Varint);
+					writer.WriteUInt32(_MaxNetworkOut);
+				}
+				if (_MaxNetworkSockets != (uint)0) {
+					writer.WriteTag(6, WireType.Varint);
+					writer.WriteUInt32(_MaxNetworkSockets);
+				}
+				if (_MaxDatabaseKeysRead != (uint)0) {
+					writer.WriteTag(7, WireType.Varint);
+					writer.WriteUInt32(_MaxDatabaseKeysRead);
+				}
+				if (_MaxDatabaseKeysWritten != (uint)0) {
+					writer.WriteTag(8, WireType.Varint);
+					writer.WriteUInt32(_MaxDatabaseKeysWritten);
+				}
+				if (_MaxDatabaseBytesRead != (uint)0) {
+					writer.WriteTag(9, WireType.Varint);
+					writer.WriteUInt32(_MaxDatabaseBytesRead);
+				}
+				if (_MaxDatabaseBytesWritten != (uint)0) {
+					writer.WriteTag(10, WireType.Varint);
+					writer.WriteUInt32(_MaxDatabaseBytesWritten);
+				}
+				if (_MaxDatabaseQueries != (uint)0) {
+					writer.WriteTag(11, WireType.Varint);
+					writer.WriteUInt32(_MaxDatabaseQueries);
+				}
+				if (_MaxDatabaseQueriesReturned != (uint)0) {
+					writer.WriteTag(12, WireType.Varint);
+					writer.WriteUInt32(_MaxDatabaseQueriesReturned);
+				}
+				if (_MaxCacheWrites != (uint)0) {
+					writer.WriteTag(13, WireType.Varint);
+					writer.WriteUInt32(_MaxCacheWrites);
+				}
+				if (_MaxCacheMisses != (uint)0) {
+					writer.WriteTag(14, WireType.Varint);
+					writer.WriteUInt32(_MaxCacheMisses);
+				}
+				if (_MaxCacheHits != (uint)0) {
+					writer.WriteTag(15, WireType.Varint);
+					writer.WriteUInt32(_MaxCacheHits);
+				}
+				if (_MaxCacheItems != (uint)0) {
+					writer.WriteTag(16, WireType.Varint);
+					writer.WriteUInt32(_MaxCacheItems);
+				}
 			}
 
-			public void Deserialize(CodedInputStream reader)
-			{
-			    int field;
-			    WireType wireType;
-			    while (reader.ReadHeader(out field, out wireType))
-			    {
-			        switch (field)
-			        {
-			            case 1:
-			                if (wireType == WireType.Varint)
-			                {
-			                    MaxCPU = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(1, "MaxCPU");
-			                }
-			                break;
-			            case 2:
-			                if (wireType == WireType.Varint)
-			                {
-			                    MaxCPUTime = reader.ReadInt64();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(2, "MaxCPUTime");
-			                }
-			                break;
-			            case 3:
-			                if (wireType == WireType.Varint)
-			                {
-			                    MaxMemory = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(3, "MaxMemory");
-			                }
-			                break;
-			            case 4:
-			                if (wireType == WireType.Varint)
-			                {
-			                    MaxNetworkIn = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(4, "MaxNetworkIn");
-			                }
-			                break;
-			            case 5:
-			                if (wireType == WireType.Varint)
-			                {
-			                    MaxNetworkOut = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(5, "MaxNetworkOut");
-			                }
-			                break;
-			            case 6:
-			                if (wireType == WireType.Varint)
-			                {
-			                    MaxNetworkSockets = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(6, "MaxNetworkSockets");
-			                }
-			                break;
-			            case 7:
-			                if (wireType == WireType.Varint)
-			                {
-			                    MaxDatabaseKeysRead = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(7, "MaxDatabaseKeysRead");
-			                }
-			                break;
-			            case 8:
-			                if (wireType == WireType.Varint)
-			                {
-			                    MaxDatabaseKeysWritten = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(8, "MaxDatabaseKeysWritten");
-			                }
-			                break;
-			            case 9:
-			                if (wireType == WireType.Varint)
-			                {
-			                    MaxDatabaseBytesRead = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(9, "MaxDatabaseBytesRead");
-			                }
-			                break;
-			            case 10:
-			                if (wireType == WireType.Varint)
-			                {
-			                    MaxDatabaseBytesWritten = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(10, "MaxDatabaseBytesWritten");
-			                }
-			                break;
-			            case 11:
-			                if (wireType == WireType.Varint)
-			                {
-			                    MaxDatabaseQueries = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(11, "MaxDatabaseQueries");
-			                }
-			                break;
-			            case 12:
-			                if (wireType == WireType.Varint)
-			                {
-			                    MaxDatabaseQueriesReturned = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(12, "MaxDatabaseQueriesReturned");
-			                }
-			                break;
-			            case 13:
-			                if (wireType == WireType.Varint)
-			                {
-			                    MaxCacheWrites = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(13, "MaxCacheWrites");
-			                }
-			                break;
-			            case 14:
-			                if (wireType == WireType.Varint)
-			                {
-			                    MaxCacheMisses = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(14, "MaxCacheMisses");
-			                }
-			                break;
-			            case 15:
-			                if (wireType == WireType.Varint)
-			                {
-			                    MaxCacheHits = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(15, "MaxCacheHits");
-			                }
-			                break;
-			            case 16:
-			                if (wireType == WireType.Varint)
-			                {
-			                    MaxCacheItems = reader.ReadUInt32();
-			                }
-			                else
-			                {
-			                    throw new ProtobufErrors.InvalidWireTypeException(16, "MaxCacheItems");
-			                }
-			                break;
-			            default:
-			                reader.Skip(field, wireType);
-			                break;
-			        }
-			    }
+
+			public void Deserialize(CodedInputStream reader) {
+				int fieldNumber;
+				WireType wireType;
+				while (reader.ReadHeader(out fieldNumber, out wireType))
+				{
+					switch (fieldNumber)
+					{
+					case 1:
+						if (wireType == WireType.Varint) {
+							MaxCPU = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(1, "MaxCPU");
+						}
+						break;
+					case 2:
+						if (wireType == WireType.Varint) {
+							MaxCPUTime = reader.ReadInt64();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(2, "MaxCPUTime");
+						}
+						break;
+					case 3:
+						if (wireType == WireType.Varint) {
+							MaxMemory = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(3, "MaxMemory");
+						}
+						break;
+					case 4:
+						if (wireType == WireType.Varint) {
+							MaxNetworkIn = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(4, "MaxNetworkIn");
+						}
+						break;
+					case 5:
+						if (wireType == WireType.Varint) {
+							MaxNetworkOut = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(5, "MaxNetworkOut");
+						}
+						break;
+					case 6:
+						if (wireType == WireType.Varint) {
+							MaxNetworkSockets = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(6, "MaxNetworkSockets");
+						}
+						break;
+					case 7:
+						if (wireType == WireType.Varint) {
+							MaxDatabaseKeysRead = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(7, "MaxDatabaseKeysRead");
+						}
+						break;
+					case 8:
+						if (wireType == WireType.Varint) {
+							MaxDatabaseKeysWritten = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(8, "MaxDatabaseKeysWritten");
+						}
+						break;
+					case 9:
+						if (wireType == WireType.Varint) {
+							MaxDatabaseBytesRead = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(9, "MaxDatabaseBytesRead");
+						}
+						break;
+					case 10:
+						if (wireType == WireType.Varint) {
+							MaxDatabaseBytesWritten = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(10, "MaxDatabaseBytesWritten");
+						}
+						break;
+					case 11:
+						if (wireType == WireType.Varint) {
+							MaxDatabaseQueries = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(11, "MaxDatabaseQueries");
+						}
+						break;
+					case 12:
+						if (wireType == WireType.Varint) {
+							MaxDatabaseQueriesReturned = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(12, "MaxDatabaseQueriesReturned");
+						}
+						break;
+					case 13:
+						if (wireType == WireType.Varint) {
+							MaxCacheWrites = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(13, "MaxCacheWrites");
+						}
+						break;
+					case 14:
+						if (wireType == WireType.Varint) {
+							MaxCacheMisses = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(14, "MaxCacheMisses");
+						}
+						break;
+					case 15:
+						if (wireType == WireType.Varint) {
+							MaxCacheHits = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(15, "MaxCacheHits");
+						}
+						break;
+					case 16:
+						if (wireType == WireType.Varint) {
+							MaxCacheItems = reader.ReadUInt32();
+						} else {
+							throw new ProtobufErrors.InvalidWireTypeException(16, "MaxCacheItems");
+						}
+						break;
+					default:
+						reader.Skip(fieldNumber, wireType);
+						break;
+					}
+				}
 			}
 
-			public int CalculateSize(object sizeCacheId)
-			{
-			    if (cachedSizeId == sizeCacheId)
-			        return cachedSize;
-			    int size = 0;
-			    if (MaxCPU != 0u)
-			        size += WireSize.GetTagSize(1) + WireSize.GetUInt32Size(MaxCPU);
-			    if (MaxCPUTime != 0L)
-			        size += WireSize.GetTagSize(2) + WireSize.GetInt64Size(MaxCPUTime);
-			    if (MaxMemory != 0u)
-			        size += WireSize.GetTagSize(3) + WireSize.GetUInt32Size(MaxMemory);
-			    if (MaxNetworkIn != 0u)
-			        size += WireSize.GetTagSize(4) + WireSize.GetUInt32Size(MaxNetworkIn);
-			    if (MaxNetworkOut != 0u)
-			        size += WireSize.GetTagSize(5) + WireSize.GetUInt32Size(MaxNetworkOut);
-			    if (MaxNetworkSockets != 0u)
-			        size += WireSize.GetTagSize(6) + WireSize.GetUInt32Size(MaxNetworkSockets);
-			    if (MaxDatabaseKeysRead != 0u)
-			        size += WireSize.GetTagSize(7) + WireSize.GetUInt32Size(MaxDatabaseKeysRead);
-			    if (MaxDatabaseKeysWritten != 0u)
-			        size += WireSize.GetTagSize(8) + WireSize.GetUInt32Size(MaxDatabaseKeysWritten);
-			    if (MaxDatabaseBytesRead != 0u)
-			        size += WireSize.GetTagSize(9) + WireSize.GetUInt32Size(MaxDatabaseBytesRead);
-			    if (MaxDatabaseBytesWritten != 0u)
-			        size += WireSize.GetTagSize(10) + WireSize.GetUInt32Size(MaxDatabaseBytesWritten);
-			    if (MaxDatabaseQueries != 0u)
-			        size += WireSize.GetTagSize(11) + WireSize.GetUInt32Size(MaxDatabaseQueries);
-			    if (MaxDatabaseQueriesReturned != 0u)
-			        size += WireSize.GetTagSize(12) + WireSize.GetUInt32Size(MaxDatabaseQueriesReturned);
-			    if (MaxCacheWrites != 0u)
-			        size += WireSize.GetTagSize(13) + WireSize.GetUInt32Size(MaxCacheWrites);
-			    if (MaxCacheMisses != 0u)
-			        size += WireSize.GetTagSize(14) + WireSize.GetUInt32Size(MaxCacheMisses);
-			    if (MaxCacheHits != 0u)
-			        size += WireSize.GetTagSize(15) + WireSize.GetUInt32Size(MaxCacheHits);
-			    if (MaxCacheItems != 0u)
-			        size += WireSize.GetTagSize(16) + WireSize.GetUInt32Size(MaxCacheItems);
-			    cachedSizeId = sizeCacheId;
-			    cachedSize = size;
-			    return size;
+
+			public int CalculateSize(object sizeCacheId) {
+				if (cachedSizeId == sizeCacheId) return cachedSize;
+				int size = 0;
+				if (_MaxCPU != (uint)0)
+				{
+					size += WireSize.GetTagSize(1)
+						+
+						WireSize.GetUInt32Size(MaxCPU);
+				}
+				if (_MaxCPUTime != (long)0)
+				{
+					size += WireSize.GetTagSize(2)
+						+
+						WireSize.GetInt64Size(MaxCPUTime);
+				}
+				if (_MaxMemory != (uint)0)
+				{
+					size += WireSize.GetTagSize(3)
+						+
+						WireSize.GetUInt32Size(MaxMemory);
+				}
+				if (_MaxNetworkIn != (uint)0)
+				{
+					size += WireSize.GetTagSize(4)
+						+
+						WireSize.GetUInt32Size(MaxNetworkIn);
+				}
+				if (_MaxNetworkOut != (uint)0)
+				{
+					size += WireSize.GetTagSize(5)
+						+
+						WireSize.GetUInt32Size(MaxNetworkOut);
+				}
+				if (_MaxNetworkSockets != (uint)0)
+				{
+					size += WireSize.GetTagSize(6)
+						+
+						WireSize.GetUInt32Size(MaxNetworkSockets);
+				}
+				if (_MaxDatabaseKeysRead != (uint)0)
+				{
+					size += WireSize.GetTagSize(7)
+						+
+						WireSize.GetUInt32Size(MaxDatabaseKeysRead);
+				}
+				if (_MaxDatabaseKeysWritten != (uint)0)
+				{
+					size += WireSize.GetTagSize(8)
+						+
+						WireSize.GetUInt32Size(MaxDatabaseKeysWritten);
+				}
+				if (_MaxDatabaseBytesRead != (uint)0)
+				{
+					size += WireSize.GetTagSize(9)
+						+
+						WireSize.GetUInt32Size(MaxDatabaseBytesRead);
+				}
+				if (_MaxDatabaseBytesWritten != (uint)0)
+				{
+					size += WireSize.GetTagSize(10)
+						+
+						WireSize.GetUInt32Size(MaxDatabaseBytesWritten);
+				}
+				if (_MaxDatabaseQueries != (uint)0)
+				{
+					size += WireSize.GetTagSize(11)
+						+
+						WireSize.GetUInt32Size(MaxDatabaseQueries);
+				}
+				if (_MaxDatabaseQueriesReturned != (uint)0)
+				{
+					size += WireSize.GetTagSize(12)
+						+
+						WireSize.GetUInt32Size(MaxDatabaseQueriesReturned);
+				}
+				if (_MaxCacheWrites != (uint)0)
+				{
+					size += WireSize.GetTagSize(13)
+						+
+						WireSize.GetUInt32Size(MaxCacheWrites);
+				}
+				if (_MaxCacheMisses != (uint)0)
+				{
+					size += WireSize.GetTagSize(14)
+						+
+						WireSize.GetUInt32Size(MaxCacheMisses);
+				}
+				if (_MaxCacheHits != (uint)0)
+				{
+					size += WireSize.GetTagSize(15)
+						+
+						WireSize.GetUInt32Size(MaxCacheHits);
+				}
+				if (_MaxCacheItems != (uint)0)
+				{
+					size += WireSize.GetTagSize(16)
+						+
+						WireSize.GetUInt32Size(MaxCacheItems);
+				}
+				this.cachedSizeId = sizeCacheId;
+				this.cachedSize = size;
+				return size;
 			}
 		}
 	}

@@ -17,22 +17,22 @@ namespace PlayerIOClient.Internal
     {
         public partial class identifier743 : identifier1042
         {
-            private uint identifier744;
-            private long identifier745;
-            private uint identifier746;
-            private uint identifier747;
-            private uint identifier748;
-            private uint identifier749;
-            private uint identifier750;
-            private uint identifier751;
-            private uint identifier752;
-            private uint identifier753;
-            private uint identifier754;
-            private uint identifier755;
-            private uint identifier756;
-            private uint identifier757;
-            private uint identifier758;
-            private uint identifier759;
+            public uint identifier744;
+            public long identifier745;
+            public uint identifier746;
+            public uint identifier747;
+            public uint identifier748;
+            public uint identifier749;
+            public uint identifier750;
+            public uint identifier751;
+            public uint identifier752;
+            public uint identifier753;
+            public uint identifier754;
+            public uint identifier755;
+            public uint identifier756;
+            public uint identifier757;
+            public uint identifier758;
+            public uint identifier759;
             private object cachedSizeId;
             private int cachedSize;
             /// <summary>
@@ -561,44 +561,52 @@ namespace PlayerIOClient.Internal
                     writer.WriteTag(2, identifier1046.LengthDelimited);
                     writer.WriteString(identifier720);
                 }
+
                 if (identifier721 != 0)
                 {
                     writer.WriteTag(3, identifier1046.Varint);
                     writer.WriteInt32(identifier721);
                 }
+
                 if (identifier722 != 0)
                 {
                     writer.WriteTag(4, identifier1046.Varint);
                     writer.WriteInt32(identifier722);
                 }
+
                 if (identifier723 != 0)
                 {
                     writer.WriteTag(5, identifier1046.Varint);
                     writer.WriteInt32(identifier723);
                 }
+
                 if (identifier724 != 0)
                 {
                     writer.WriteTag(6, identifier1046.Varint);
                     writer.WriteInt32(identifier724);
                 }
+
                 if (identifier725 != 0)
                 {
                     writer.WriteTag(7, identifier1046.Varint);
                     writer.WriteInt32(identifier725);
                 }
+
                 if (identifier726 != 0)
                 {
                     writer.WriteTag(8, identifier1046.Varint);
                     writer.WriteInt32(identifier726);
                 }
+
                 if (identifier727 != 0)
                 {
                     writer.WriteTag(9, identifier1046.Varint);
                     writer.WriteInt32(identifier727);
                 }
-                if (identifier728 != null)
+
+                if (identifier728 != null && identifier728.Count > 0)
                 {
-                    foreach (identifier737 element in identifier728)
+                    foreach (var element in identifier728)
                     {
                         if (element != null)
                         {
@@ -607,9 +615,10 @@ namespace PlayerIOClient.Internal
                         }
                     }
                 }
-                if (identifier729 != null)
+
+                if (identifier729 != null && identifier729.Count > 0)
                 {
-                    foreach (identifier743 element in identifier729)
+                    foreach (var element in identifier729)
                     {
                         if (element != null)
                         {
@@ -618,36 +627,43 @@ namespace PlayerIOClient.Internal
                         }
                     }
                 }
+
                 if (identifier730 != 0u)
                 {
                     writer.WriteTag(13, identifier1046.Varint);
                     writer.WriteUInt32(identifier730);
                 }
+
                 if (identifier731 != 0u)
                 {
                     writer.WriteTag(14, identifier1046.Varint);
                     writer.WriteUInt32(identifier731);
                 }
+
                 if (identifier732 != 0u)
                 {
                     writer.WriteTag(15, identifier1046.Varint);
                     writer.WriteUInt32(identifier732);
                 }
+
                 if (identifier733 != 0u)
                 {
                     writer.WriteTag(16, identifier1046.Varint);
                     writer.WriteUInt32(identifier733);
                 }
+
                 if (identifier734 != 0u)
                 {
                     writer.WriteTag(17, identifier1046.Varint);
                     writer.WriteUInt32(identifier734);
                 }
+
                 if (identifier735 != 0u)
                 {
                     writer.WriteTag(18, identifier1046.Varint);
                     writer.WriteUInt32(identifier735);
                 }
+
                 if (identifier736 != 0L)
                 {
                     writer.WriteTag(19, identifier1046.Varint);
@@ -664,182 +680,237 @@ namespace PlayerIOClient.Internal
                     switch (field)
                     {
                         case 2:
+                        {
                             if (wireType == identifier1046.LengthDelimited)
                             {
                                 identifier720 = reader.ReadString();
                             }
                             else
                             {
-                                throw new identifier1061.identifier1062(2, "identifier720");
+                                throw new identifier1061.identifier1062(2, "ServerId");
                             }
+
                             break;
+                        }
                         case 3:
+                        {
                             if (wireType == identifier1046.Varint)
                             {
                                 identifier721 = reader.ReadInt32();
                             }
                             else
                             {
-                                throw new identifier1061.identifier1062(3, "identifier721");
+                                throw new identifier1061.identifier1062(3, "AppDomains");
                             }
+
                             break;
+                        }
                         case 4:
+                        {
                             if (wireType == identifier1046.Varint)
                             {
                                 identifier722 = reader.ReadInt32();
                             }
                             else
                             {
-                                throw new identifier1061.identifier1062(4, "identifier722");
+                                throw new identifier1061.identifier1062(4, "ServerTypes");
                             }
+
                             break;
+                        }
                         case 5:
+                        {
                             if (wireType == identifier1046.Varint)
                             {
                                 identifier723 = reader.ReadInt32();
                             }
                             else
                             {
-                                throw new identifier1061.identifier1062(5, "identifier723");
+                                throw new identifier1061.identifier1062(5, "MachineCPU");
                             }
+
                             break;
+                        }
                         case 6:
+                        {
                             if (wireType == identifier1046.Varint)
                             {
                                 identifier724 = reader.ReadInt32();
                             }
                             else
                             {
-                                throw new identifier1061.identifier1062(6, "identifier724");
+                                throw new identifier1061.identifier1062(6, "ProcessCPU");
                             }
+
                             break;
+                        }
                         case 7:
+                        {
                             if (wireType == identifier1046.Varint)
                             {
                                 identifier725 = reader.ReadInt32();
                             }
                             else
                             {
-                                throw new identifier1061.identifier1062(7, "identifier725");
+                                throw new identifier1061.identifier1062(7, "MemoryUsage");
                             }
+
                             break;
+                        }
                         case 8:
+                        {
                             if (wireType == identifier1046.Varint)
                             {
                                 identifier726 = reader.ReadInt32();
                             }
                             else
                             {
-                                throw new identifier1061.identifier1062(8, "identifier726");
+                                throw new identifier1061.identifier1062(8, "AvaliableMemory");
                             }
+
                             break;
+                        }
                         case 9:
+                        {
                             if (wireType == identifier1046.Varint)
                             {
                                 identifier727 = reader.ReadInt32();
                             }
                             else
                             {
-                                throw new identifier1061.identifier1062(9, "identifier727");
+                                throw new identifier1061.identifier1062(9, "FreeMemory");
                             }
+
                             break;
+                        }
                         case 11:
+                        {
                             if (wireType == identifier1046.LengthDelimited)
                             {
                                 if (identifier728 == null)
+                                {
                                     identifier728 = new List<identifier737>();
+                                }
+
                                 identifier728.Add(reader.ReadMessage(new identifier737()));
                             }
                             else
                             {
-                                throw new identifier1061.identifier1062(11, "identifier728");
+                                throw new identifier1061.identifier1062(11, "RunningRooms");
                             }
+
                             break;
+                        }
                         case 12:
+                        {
                             if (wireType == identifier1046.LengthDelimited)
                             {
                                 if (identifier729 == null)
+                                {
                                     identifier729 = new List<identifier743>();
+                                }
+
                                 identifier729.Add(reader.ReadMessage(new identifier743()));
                             }
                             else
                             {
-                                throw new identifier1061.identifier1062(12, "identifier729");
+                                throw new identifier1061.identifier1062(12, "UsedResources");
                             }
+
                             break;
+                        }
                         case 13:
+                        {
                             if (wireType == identifier1046.Varint)
                             {
                                 identifier730 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1061.identifier1062(13, "identifier730");
+                                throw new identifier1061.identifier1062(13, "APIRequests");
                             }
+
                             break;
+                        }
                         case 14:
+                        {
                             if (wireType == identifier1046.Varint)
                             {
                                 identifier731 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1061.identifier1062(14, "identifier731");
+                                throw new identifier1061.identifier1062(14, "APIRequestsError");
                             }
+
                             break;
+                        }
                         case 15:
+                        {
                             if (wireType == identifier1046.Varint)
                             {
                                 identifier732 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1061.identifier1062(15, "identifier732");
+                                throw new identifier1061.identifier1062(15, "APIRequestsFailed");
                             }
+
                             break;
+                        }
                         case 16:
+                        {
                             if (wireType == identifier1046.Varint)
                             {
                                 identifier733 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1061.identifier1062(16, "identifier733");
+                                throw new identifier1061.identifier1062(16, "APIRequestsExecuting");
                             }
+
                             break;
+                        }
                         case 17:
+                        {
                             if (wireType == identifier1046.Varint)
                             {
                                 identifier734 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1061.identifier1062(17, "identifier734");
+                                throw new identifier1061.identifier1062(17, "APIRequestsQueued");
                             }
+
                             break;
+                        }
                         case 18:
+                        {
                             if (wireType == identifier1046.Varint)
                             {
                                 identifier735 = reader.ReadUInt32();
                             }
                             else
                             {
-                                throw new identifier1061.identifier1062(18, "identifier735");
+                                throw new identifier1061.identifier1062(18, "APIRequestsTime");
                             }
+
                             break;
+                        }
                         case 19:
+                        {
                             if (wireType == identifier1046.Varint)
                             {
                                 identifier736 = reader.ReadInt64();
                             }
                             else
                             {
-                                throw new identifier1061.identifier1062(19, "identifier736");
+                                throw new identifier1061.identifier1062(19, "ServerUnixTimeUtc");
                             }
+
                             break;
-                        default:
-                            reader.Skip(field, wireType);
-                            break;
+                        }
+                        default: reader.Skip(field, wireType); break;
                     }
                 }
             }
@@ -847,54 +918,125 @@ namespace PlayerIOClient.Internal
             public int CalculateSize(object sizeCacheId)
             {
                 if (cachedSizeId == sizeCacheId)
+                {
                     return cachedSize;
+                }
+
                 int size = 0;
                 if (identifier720 != null)
-                    size += identifier1067.GetTagSize(2) + identifier1067.GetStringSize(identifier720);
+                {
+                    size += identifier1067.GetTagSize(2);
+                    size += identifier1067.GetStringSize(identifier720);
+                }
+
                 if (identifier721 != 0)
-                    size += identifier1067.GetTagSize(3) + identifier1067.GetInt32Size(identifier721);
+                {
+                    size += identifier1067.GetTagSize(3);
+                    size += identifier1067.GetInt32Size(identifier721);
+                }
+
                 if (identifier722 != 0)
-                    size += identifier1067.GetTagSize(4) + identifier1067.GetInt32Size(identifier722);
+                {
+                    size += identifier1067.GetTagSize(4);
+                    size += identifier1067.GetInt32Size(identifier722);
+                }
+
                 if (identifier723 != 0)
-                    size += identifier1067.GetTagSize(5) + identifier1067.GetInt32Size(identifier723);
+                {
+                    size += identifier1067.GetTagSize(5);
+                    size += identifier1067.GetInt32Size(identifier723);
+                }
+
                 if (identifier724 != 0)
-                    size += identifier1067.GetTagSize(6) + identifier1067.GetInt32Size(identifier724);
+                {
+                    size += identifier1067.GetTagSize(6);
+                    size += identifier1067.GetInt32Size(identifier724);
+                }
+
                 if (identifier725 != 0)
-                    size += identifier1067.GetTagSize(7) + identifier1067.GetInt32Size(identifier725);
+                {
+                    size += identifier1067.GetTagSize(7);
+                    size += identifier1067.GetInt32Size(identifier725);
+                }
+
                 if (identifier726 != 0)
-                    size += identifier1067.GetTagSize(8) + identifier1067.GetInt32Size(identifier726);
+                {
+                    size += identifier1067.GetTagSize(8);
+                    size += identifier1067.GetInt32Size(identifier726);
+                }
+
                 if (identifier727 != 0)
-                    size += identifier1067.GetTagSize(9) + identifier1067.GetInt32Size(identifier727);
-                if (identifier728 != null)
                 {
-                    foreach (identifier737 element in identifier728)
+                    size += identifier1067.GetTagSize(9);
+                    size += identifier1067.GetInt32Size(identifier727);
+                }
+
+                if (identifier728 != null && identifier728.Count > 0)
+                {
+                    foreach (var element in identifier728)
                     {
                         if (element != null)
-                            size += identifier1067.GetTagSize(11) + identifier1067.GetMessageSize(element, sizeCacheId);
+                        {
+                            size += identifier1067.GetTagSize(11);
+                            size += identifier1067.GetMessageSize(element, sizeCacheId);
+                        }
                     }
                 }
-                if (identifier729 != null)
+
+                if (identifier729 != null && identifier729.Count > 0)
                 {
-                    foreach (identifier743 element in identifier729)
+                    foreach (var element in identifier729)
                     {
                         if (element != null)
-                            size += identifier1067.GetTagSize(12) + identifier1067.GetMessageSize(element, sizeCacheId);
+                        {
+                            size += identifier1067.GetTagSize(12);
+                            size += identifier1067.GetMessageSize(element, sizeCacheId);
+                        }
                     }
                 }
+
                 if (identifier730 != 0u)
-                    size += identifier1067.GetTagSize(13) + identifier1067.GetUInt32Size(identifier730);
+                {
+                    size += identifier1067.GetTagSize(13);
+                    size += identifier1067.GetUInt32Size(identifier730);
+                }
+
                 if (identifier731 != 0u)
-                    size += identifier1067.GetTagSize(14) + identifier1067.GetUInt32Size(identifier731);
+                {
+                    size += identifier1067.GetTagSize(14);
+                    size += identifier1067.GetUInt32Size(identifier731);
+                }
+
                 if (identifier732 != 0u)
-                    size += identifier1067.GetTagSize(15) + identifier1067.GetUInt32Size(identifier732);
+                {
+                    size += identifier1067.GetTagSize(15);
+                    size += identifier1067.GetUInt32Size(identifier732);
+                }
+
                 if (identifier733 != 0u)
-                    size += identifier1067.GetTagSize(16) + identifier1067.GetUInt32Size(identifier733);
+                {
+                    size += identifier1067.GetTagSize(16);
+                    size += identifier1067.GetUInt32Size(identifier733);
+                }
+
                 if (identifier734 != 0u)
-                    size += identifier1067.GetTagSize(17) + identifier1067.GetUInt32Size(identifier734);
+                {
+                    size += identifier1067.GetTagSize(17);
+                    size += identifier1067.GetUInt32Size(identifier734);
+                }
+
                 if (identifier735 != 0u)
-                    size += identifier1067.GetTagSize(18) + identifier1067.GetUInt32Size(identifier735);
+                {
+                    size += identifier1067.GetTagSize(18);
+                    size += identifier1067.GetUInt32Size(identifier735);
+                }
+
                 if (identifier736 != 0L)
-                    size += identifier1067.GetTagSize(19) + identifier1067.GetInt64Size(identifier736);
+                {
+                    size += identifier1067.GetTagSize(19);
+                    size += identifier1067.GetInt64Size(identifier736);
+                }
+
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
                 return size;
@@ -2015,9 +2157,9 @@ namespace PlayerIOClient.Internal
 
             public void Serialize(identifier1068 writer, object sizeCacheId)
             {
-                if (un != null)
+                if (un != null && un.Count > 0)
                 {
-                    foreach (int element in un)
+                    foreach (var element in un)
                     {
                         writer.WriteTag(1, identifier1046.Varint);
                         writer.WriteInt32(element);
@@ -2034,20 +2176,24 @@ namespace PlayerIOClient.Internal
                     switch (field)
                     {
                         case 1:
+                        {
                             if (wireType == identifier1046.Varint)
                             {
                                 if (un == null)
+                                {
                                     un = new List<int>();
+                                }
+
                                 un.Add(reader.ReadInt32());
                             }
                             else
                             {
                                 throw new identifier1061.identifier1062(1, "un");
                             }
+
                             break;
-                        default:
-                            reader.Skip(field, wireType);
-                            break;
+                        }
+                        default: reader.Skip(field, wireType); break;
                     }
                 }
             }
@@ -2055,15 +2201,20 @@ namespace PlayerIOClient.Internal
             public int CalculateSize(object sizeCacheId)
             {
                 if (cachedSizeId == sizeCacheId)
-                    return cachedSize;
-                int size = 0;
-                if (un != null)
                 {
-                    foreach (int element in un)
+                    return cachedSize;
+                }
+
+                int size = 0;
+                if (un != null && un.Count > 0)
+                {
+                    foreach (var element in un)
                     {
-                        size += identifier1067.GetTagSize(1) + identifier1067.GetInt32Size(element);
+                        size += identifier1067.GetTagSize(1);
+                        size += identifier1067.GetInt32Size(element);
                     }
                 }
+
                 cachedSizeId = sizeCacheId;
                 cachedSize = size;
                 return size;

@@ -12,7 +12,6 @@
  * need a new id.
  */
 using System;
-using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
@@ -22,7 +21,7 @@ namespace PlayerIOClient.Internal
         {
             private object cachedSizeId;
             private int cachedSize;
-            public List<identifier462> identifier472;
+            public System.Collections.Generic.List<identifier462> identifier472;
             public bool identifier473;
 
             /// <summary>
@@ -128,13 +127,16 @@ namespace PlayerIOClient.Internal
         }
 
         /// <summary>
-        /// The state nested in the 301 and 304 replies, and each request of the 247 reply; neither
-        /// carries a field that this library reads.
+        /// The state nested in the 301 and 304 replies; it carries no field that this library
+        /// reads.
         /// </summary>
         public class identifier138 : ProtocolBase.NullMessage
         {
         }
 
+        /// <summary>
+        /// One request of the 247 reply; it carries no field that this library reads.
+        /// </summary>
         public class identifier462 : ProtocolBase.NullMessage
         {
         }
@@ -146,47 +148,42 @@ namespace PlayerIOClient.Internal
         {
             private object cachedSizeId;
             private int cachedSize;
-            public List<string> identifier470;
+            public System.Collections.Generic.List<string> identifier470;
 
             public void Serialize(global::Google.ProtocolBuffers.identifier1068 writer, object sizeCacheId)
             {
-                if (identifier470 != null)
-                {
-                    foreach (string element in identifier470)
-                    {
-                        if (element != null)
-                        {
-                            writer.WriteTag(1, global::Google.ProtocolBuffers.identifier1046.LengthDelimited);
-                            writer.WriteString(element);
-                        }
-                    }
-                }
+				if (identifier470 != null && identifier470.Count > 0) {
+					foreach (string id in identifier470) {
+						if (id != null) {
+							writer.WriteTag(1, global::Google.ProtocolBuffers.identifier1046.LengthDelimited);
+							writer.WriteString(id);
+						}
+					}
+				}
             }
 
             public void Deserialize(global::Google.ProtocolBuffers.identifier1066 reader)
             {
-                int field;
-                global::Google.ProtocolBuffers.identifier1046 wireType;
-                while (reader.ReadHeader(out field, out wireType))
+				int fieldId, index; global::Google.ProtocolBuffers.identifier1046 wireType;
+				while (reader.ReadHeader(out fieldId, out wireType))
                 {
-                    switch (field)
-                    {
-                        case 1:
-                            if (wireType == global::Google.ProtocolBuffers.identifier1046.LengthDelimited)
-                            {
-                                if (identifier470 == null)
-                                    identifier470 = new List<string>();
-                                identifier470.Add(reader.ReadString());
-                            }
-                            else
-                            {
-                                throw new global::Google.ProtocolBuffers.identifier1061.identifier1062(1, "identifier470");
-                            }
-                            break;
-                        default:
-                            reader.Skip(field, wireType);
-                            break;
-                    }
+                    index = fieldId;
+					switch (index) {
+						case 1: {
+							if (wireType == global::Google.ProtocolBuffers.identifier1046.LengthDelimited) {
+								if (identifier470 == null) {
+									identifier470 = new System.Collections.Generic.List<string>();
+								}
+								identifier470.Add(reader.ReadString());
+							}
+							else {
+								throw new global::Google.ProtocolBuffers.identifier1061.identifier1062(1, "RequestIds");
+							}
+						} break;
+						default: {
+							reader.Skip(fieldId, wireType);
+						} break;
+					}
                 }
             }
 
@@ -195,16 +192,15 @@ namespace PlayerIOClient.Internal
                 if (cachedSizeId == sizeCacheId)
                     return cachedSize;
                 int size = 0;
-                if (identifier470 != null)
-                {
-                    foreach (string element in identifier470)
-                    {
-                        if (element != null)
-                            size += global::Google.ProtocolBuffers.identifier1067.GetTagSize(1) + global::Google.ProtocolBuffers.identifier1067.GetStringSize(element);
-                    }
-                }
-                cachedSizeId = sizeCacheId;
-                cachedSize = size;
+				if (identifier470 != null && identifier470.Count > 0) {
+					foreach (string id in identifier470) {
+						if (id != null) {
+							size += global::Google.ProtocolBuffers.identifier1067.GetTagSize(1) + global::Google.ProtocolBuffers.identifier1067.GetStringSize(id);
+						}
+					}
+				}
+				cachedSizeId = sizeCacheId;
+				cachedSize = size;
                 return size;
             }
         }

@@ -41,6 +41,8 @@ namespace PlayerIOClient.Stubs
         public Dictionary<string, int> Balances = new Dictionary<string, int>();
         /// <summary>Key that the server calls (504, 513) must carry.</summary>
         public string ClusterAccessKey = "cluster";
+        /// <summary>The last status report that 510 received.</summary>
+        public identifier719 LastReport;
 
         public string BaseUrl { get; }
 
@@ -182,7 +184,7 @@ namespace PlayerIOClient.Stubs
                     CheckKey(hello.ClusterAccessKey);
                     return new ServerEndpointHelloResult { ServerId = hello.MachineName + "/" + hello.MachineId };
                 case 510:
-                    identifier719 stats = Read<identifier719>(reader);
+                    identifier719 stats = LastReport = Read<identifier719>(reader);
                     return new identifier760 { identifier761 = stats.identifier720, identifier762 = (stats.identifier728 ?? new List<identifier737>()).Select(room => room.ExtendedRoomId).ToList() };
                 case 513:
                     identifier764 machine = Read<identifier764>(reader);

@@ -181,9 +181,11 @@ public class ChannelTests : IDisposable
     public void ServerReportsThroughIdentifier117()
     {
         identifier117 channel = new identifier117.Http(server.BaseUrl);
-        identifier117.identifier760 reply = new Report { Channel = channel, ServerId = "s1", RunningRooms = new List<identifier117.identifier737> { new identifier117.identifier737 { ExtendedRoomId = "room" } } }.Call();
+        List<identifier117.identifier743> resources = new List<identifier117.identifier743> { new identifier117.identifier743 { identifier746 = 300 } };
+        identifier117.identifier760 reply = new Report { Channel = channel, ServerId = "s1", RunningRooms = new List<identifier117.identifier737> { new identifier117.identifier737 { ExtendedRoomId = "room" } }, UsedResources = resources }.Call();
         Assert.Equal("s1", reply.identifier761);
         Assert.Equal(new[] { "room" }, reply.identifier762);
+        Assert.Equal(300u, Assert.Single(server.LastReport.identifier729).identifier746);
 
         new Machines { Channel = channel, ClusterAccessKey = server.ClusterAccessKey, GameCodeId = "g", MachineId = "m1" }.Call();
         Assert.Equal(new[] { "m1", "m2" }, new Machines { Channel = channel, ClusterAccessKey = server.ClusterAccessKey, GameCodeId = "g", MachineId = "m2" }.Call());
