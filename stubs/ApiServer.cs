@@ -33,7 +33,7 @@ namespace PlayerIOClient.Stubs
         private readonly Dictionary<string, int> scores = new Dictionary<string, int>();
         private readonly Dictionary<string, List<string>> machines = new Dictionary<string, List<string>>();
         private string user;
-        private string achievementsVersion = "1";
+        private const string AchievementsVersion = "1";
 
         /// <summary>Achievements of the game: Identifier (481), Title (482) and ProgressGoal (485).</summary>
         public List<identifier480> Achievements = new List<identifier480>();
@@ -118,7 +118,7 @@ namespace PlayerIOClient.Stubs
                     return new identifier471 { identifier472 = (Read<identifier469>(reader).identifier470 ?? new List<string>()).Select(id => new identifier462()).ToList() };
                 case 271:
                     identifier475 list = Read<identifier475>(reader);
-                    return new identifier477 { identifier478 = achievementsVersion, identifier479 = list.identifier476 == achievementsVersion ? new List<identifier480>() : Achievements.Select(Copy).ToList() };
+                    return new identifier477 { identifier478 = AchievementsVersion, identifier479 = list.identifier476 == AchievementsVersion ? new List<identifier480>() : Achievements.Select(Copy).ToList() };
                 case 274:
                     identifier491 users = new identifier491 { identifier492 = new List<identifier493>() };
                     foreach (string id in Read<identifier489>(reader).identifier490 ?? new List<string>())
