@@ -126,15 +126,15 @@ namespace PlayerIOClient.Stubs
                     return users;
                 case 277:
                     identifier497 set = Read<identifier497>(reader);
-                    identifier480 setItem = Achievement(set.identifier498, out bool setDone, p => (uint)set.identifier499);
+                    identifier480 setItem = Achievement(set.identifier498, out bool setDone, p => set.identifier499);
                     return new identifier500 { identifier501 = setItem, identifier502 = setDone };
                 case 280:
                     identifier504 add = Read<identifier504>(reader);
-                    identifier480 addItem = Achievement(add.identifier505, out bool addDone, p => (uint)(p + add.identifier506));
+                    identifier480 addItem = Achievement(add.identifier505, out bool addDone, p => p + add.identifier506);
                     return new identifier507 { identifier508 = addItem, identifier509 = addDone };
                 case 283:
                     identifier511 raise = Read<identifier511>(reader);
-                    identifier480 raiseItem = Achievement(raise.identifier512, out bool raiseDone, p => Math.Max(p, (uint)raise.identifier513));
+                    identifier480 raiseItem = Achievement(raise.identifier512, out bool raiseDone, p => Math.Max(p, raise.identifier513));
                     return new identifier514 { identifier515 = raiseItem, identifier516 = raiseDone };
                 case 286:
                     identifier480 doneItem = Achievement(Read<identifier518>(reader).identifier519, out bool done, p => uint.MaxValue);
@@ -223,10 +223,10 @@ namespace PlayerIOClient.Stubs
         }
 
         /// <summary>
-        /// Applies change to the signed-in user's progress on the achievement, capped at its goal,
-        /// and tells whether this call completed it.
+        /// Applies change to the signed-in user's progress on the achievement, kept between 0 and
+        /// its goal, and tells whether this call completed it.
         /// </summary>
-        private identifier480 Achievement(string id, out bool completed, Func<uint, uint> change)
+        private identifier480 Achievement(string id, out bool completed, Func<long, long> change)
         {
             identifier480 definition = Achievements.FirstOrDefault(a => a.identifier481 == id);
             if (definition == null)
@@ -237,7 +237,7 @@ namespace PlayerIOClient.Stubs
             if (item == null)
                 progress[user].Add(item = Copy(definition));
             uint before = item.identifier486;
-            item.identifier486 = Math.Min(change(before), item.identifier485);
+            item.identifier486 = (uint)Math.Min(Math.Max(change(before), 0), item.identifier485);
             item.identifier487 = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             completed = before < item.identifier485 && item.identifier486 == item.identifier485;
             return item;

@@ -166,6 +166,9 @@ public class ChannelTests : IDisposable
         Assert.Equal("ann", new Login { Channel = channel, Username = "ann", Password = "pw" }.Call());
 
         Assert.Equal(2u, Await<identifier117.identifier507>(new AddProgress { Channel = channel, AchievementId = "a", ProgressDelta = 2 }.CallAsync).identifier508.identifier486);
+        identifier117.identifier507 lowered = new AddProgress { Channel = channel, AchievementId = "a", ProgressDelta = -5 }.Call();
+        Assert.Equal(0u, lowered.identifier508.identifier486);
+        Assert.False(lowered.identifier509);
         identifier117.identifier500 set = new SetProgress { Channel = channel, AchievementId = "a", Progress = 9 }.Call();
         Assert.Equal(9u, set.identifier501.identifier486);
         Assert.True(set.identifier502);
