@@ -11,6 +11,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Security.Cryptography;
 using System.Threading.Tasks;
 using Google.ProtocolBuffers;
 using PlayerIOClient.Internal;
@@ -33,7 +34,6 @@ namespace PlayerIOClient.Stubs
         private readonly Dictionary<string, int> scores = new Dictionary<string, int>();
         private readonly Dictionary<string, List<string>> machines = new Dictionary<string, List<string>>();
         private string user;
-        private const string AchievementsVersion = "1";
 
         /// <summary>Achievements of the game: Identifier (481), Title (482) and ProgressGoal (485).</summary>
         public List<identifier480> Achievements = new List<identifier480>();
@@ -118,7 +118,8 @@ namespace PlayerIOClient.Stubs
                     return new identifier471 { identifier472 = (Read<identifier469>(reader).identifier470 ?? new List<string>()).Select(id => new identifier462()).ToList() };
                 case 271:
                     identifier475 list = Read<identifier475>(reader);
-                    return new identifier477 { identifier478 = AchievementsVersion, identifier479 = list.identifier476 == AchievementsVersion ? new List<identifier480>() : Achievements.Select(Copy).ToList() };
+                    string version = AchievementsVersion();
+                    return new identifier477 { identifier478 = version, identifier479 = list.identifier476 == version ? new List<identifier480>() : Achievements.Select(Copy).ToList() };
                 case 274:
                     identifier491 users = new identifier491 { identifier492 = new List<identifier493>() };
                     foreach (string id in Read<identifier489>(reader).identifier490 ?? new List<string>())
@@ -241,6 +242,14 @@ namespace PlayerIOClient.Stubs
             item.identifier487 = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             completed = before < item.identifier485 && item.identifier486 == item.identifier485;
             return item;
+        }
+
+        /// <summary>The list's version: a hash of the encoded definitions, so any change to them gives a new one.</summary>
+        private string AchievementsVersion()
+        {
+            MemoryStream encoded = new MemoryStream();
+            new identifier477 { identifier479 = Achievements }.Serialize(new identifier1068(encoded), new object());
+            return Convert.ToBase64String(SHA256.HashData(encoded.ToArray()));
         }
 
         private static identifier480 Copy(identifier480 a)

@@ -173,7 +173,10 @@ public class ChannelTests : IDisposable
         Assert.Equal(9u, set.identifier501.identifier486);
         Assert.True(set.identifier502);
 
-        Assert.Equal("a", Assert.Single(new AchievementList { Channel = channel }.Call().identifier479).identifier481);
+        identifier117.identifier477 list = new AchievementList { Channel = channel }.Call();
+        Assert.Equal("a", Assert.Single(list.identifier479).identifier481);
+        server.Achievements.Add(new identifier117.identifier480 { identifier481 = "b", identifier485 = 1 });
+        Assert.Equal(2, new AchievementList { Channel = channel, LastVersion = list.identifier478 }.Call().identifier479.Count);
         identifier117.identifier493 ann = Assert.Single(new UserProgress { Channel = channel, UserIds = new List<string> { "ann" } }.Call());
         Assert.Equal(9u, Assert.Single(ann.identifier495).identifier486);
         Assert.Equal(2, new Requests { Channel = channel, RequestIds = new List<string> { "r1", "r2" } }.Call());
