@@ -105,17 +105,17 @@ namespace PlayerIOClient.Internal
             {
                 if (gameId != null)
                 {
-                    writer.WriteTag(1, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(gameId);
                 }
                 if (usernameOrEmail != null)
                 {
-                    writer.WriteTag(2, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(usernameOrEmail);
                 }
                 if (password != null)
                 {
-                    writer.WriteTag(3, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(3, WireType.LengthDelimited);
                     writer.WriteString(password);
                 }
                 // The Count > 0 test only avoids starting the loop; an empty list would write
@@ -129,7 +129,7 @@ namespace PlayerIOClient.Internal
                         // list.
                         if (element != null)
                         {
-                            writer.WriteTag(4, ProtocolBufferTag.LengthDelimited);
+                            writer.WriteTag(4, WireType.LengthDelimited);
                             writer.WriteString(element);
                         }
                     }
@@ -137,7 +137,7 @@ namespace PlayerIOClient.Internal
 
                 if (clientAPI != null)
                 {
-                    writer.WriteTag(5, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(clientAPI);
                 }
                 if (clientInfo != null && clientInfo.Count > 0)
@@ -149,7 +149,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(6, ProtocolBufferTag.LengthDelimited);
+                            writer.WriteTag(6, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
@@ -166,7 +166,7 @@ namespace PlayerIOClient.Internal
             public void Deserialize(ProtocolBufferReader reader)
             {
                 int tag;
-                ProtocolBufferTag wireType;
+                WireType wireType;
 
                 while (reader.ReadHeader(out tag, out wireType))
                 {
@@ -178,7 +178,7 @@ namespace PlayerIOClient.Internal
                             // A known field number with any wire type other than LengthDelimited
                             // throws InvalidWireTypeException carrying that number and the
                             // property name. Fields already read before the throw stay assigned.
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 gameId = reader.ReadString();
                             }
@@ -188,7 +188,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 2:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 usernameOrEmail = reader.ReadString();
                             }
@@ -198,7 +198,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 3:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 password = reader.ReadString();
                             }
@@ -208,7 +208,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 4:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 // The list is created on the first tag-4 entry, not up front.
                                 // Entries are added onto any list already present, so reading
@@ -226,7 +226,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 5:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 clientAPI = reader.ReadString();
                             }
@@ -236,7 +236,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 6:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 if (clientInfo == null)
                                 {
@@ -381,12 +381,12 @@ namespace PlayerIOClient.Internal
             {
                 if (token != null)
                 {
-                    writer.WriteTag(1, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(token);
                 }
                 if (userId != null)
                 {
-                    writer.WriteTag(2, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(userId);
                 }
                 // Only true is written; false produces no bytes, and CalculateSize skips it under
@@ -395,24 +395,24 @@ namespace PlayerIOClient.Internal
                 {
                     // Varint wire type, unlike every other field in these messages. Deserialize
                     // demands Varint for tag 3 and throws otherwise.
-                    writer.WriteTag(3, ProtocolBufferTag.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteBool(showBranding);
                 }
                 if (gameFSRedirectMap != null)
                 {
-                    writer.WriteTag(4, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(4, WireType.LengthDelimited);
                     writer.WriteString(gameFSRedirectMap);
                 }
                 if (partnerId != null)
                 {
-                    writer.WriteTag(5, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(partnerId);
                 }
                 // Written as one length-delimited nested message, with sizeCacheId handed to it as
                 // for the request's JsonObjects.
                 if (playerInsightState != null)
                 {
-                    writer.WriteTag(6, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(6, WireType.LengthDelimited);
                     writer.WriteMessage(playerInsightState, sizeCacheId);
                 }
             }
@@ -425,14 +425,14 @@ namespace PlayerIOClient.Internal
             public void Deserialize(ProtocolBufferReader reader)
             {
                 int tag;
-                ProtocolBufferTag wireType;
+                WireType wireType;
 
                 while (reader.ReadHeader(out tag, out wireType))
                 {
                     switch (tag)
                     {
                         case 1:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 token = reader.ReadString();
                             }
@@ -442,7 +442,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 2:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 userId = reader.ReadString();
                             }
@@ -454,7 +454,7 @@ namespace PlayerIOClient.Internal
                         case 3:
                             // A LengthDelimited tag 3 is rejected with an exception instead of
                             // being skipped, because the number is known.
-                            if (wireType == ProtocolBufferTag.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 showBranding = reader.ReadBool();
                             }
@@ -464,7 +464,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 4:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 gameFSRedirectMap = reader.ReadString();
                             }
@@ -474,7 +474,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 5:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 partnerId = reader.ReadString();
                             }
@@ -484,7 +484,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 6:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 // A second tag 6 replaces the snapshot with a newly created one
                                 // instead of merging into the first.
@@ -743,34 +743,34 @@ namespace PlayerIOClient.Internal
             {
                 if (gameId != null)
                 {
-                    writer.WriteTag(1, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(gameId);
                 }
                 if (username != null)
                 {
-                    writer.WriteTag(2, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(username);
                 }
                 if (password != null)
                 {
-                    writer.WriteTag(3, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(3, WireType.LengthDelimited);
                     writer.WriteString(password);
                 }
                 if (email != null)
                 {
-                    writer.WriteTag(4, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(4, WireType.LengthDelimited);
                     writer.WriteString(email);
                 }
                 // CaptchaKey and CaptchaValue are tested separately, so either can be sent without
                 // the other.
                 if (captchaKey != null)
                 {
-                    writer.WriteTag(6, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(6, WireType.LengthDelimited);
                     writer.WriteString(captchaKey);
                 }
                 if (captchaValue != null)
                 {
-                    writer.WriteTag(7, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(7, WireType.LengthDelimited);
                     writer.WriteString(captchaValue);
                 }
                 // Each non-null ExtraData object becomes one tag-5 nested message; nulls and an
@@ -781,7 +781,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(5, ProtocolBufferTag.LengthDelimited);
+                            writer.WriteTag(5, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
@@ -789,7 +789,7 @@ namespace PlayerIOClient.Internal
 
                 if (partnerId != null)
                 {
-                    writer.WriteTag(8, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(8, WireType.LengthDelimited);
                     writer.WriteString(partnerId);
                 }
                 if (playerInsightSegments != null && playerInsightSegments.Count > 0)
@@ -798,7 +798,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(9, ProtocolBufferTag.LengthDelimited);
+                            writer.WriteTag(9, WireType.LengthDelimited);
                             writer.WriteString(element);
                         }
                     }
@@ -806,7 +806,7 @@ namespace PlayerIOClient.Internal
 
                 if (clientAPI != null)
                 {
-                    writer.WriteTag(10, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(10, WireType.LengthDelimited);
                     writer.WriteString(clientAPI);
                 }
                 // ClientInfo objects go out under field 11 with the shared sizeCacheId, like
@@ -817,7 +817,7 @@ namespace PlayerIOClient.Internal
                     {
                         if (element != null)
                         {
-                            writer.WriteTag(11, ProtocolBufferTag.LengthDelimited);
+                            writer.WriteTag(11, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
                     }
@@ -832,14 +832,14 @@ namespace PlayerIOClient.Internal
             public void Deserialize(ProtocolBufferReader reader)
             {
                 int tag;
-                ProtocolBufferTag wireType;
+                WireType wireType;
 
                 while (reader.ReadHeader(out tag, out wireType))
                 {
                     switch (tag)
                     {
                         case 1:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 gameId = reader.ReadString();
                             }
@@ -849,7 +849,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 2:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 username = reader.ReadString();
                             }
@@ -859,7 +859,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 3:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 password = reader.ReadString();
                             }
@@ -869,7 +869,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 4:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 email = reader.ReadString();
                             }
@@ -881,7 +881,7 @@ namespace PlayerIOClient.Internal
                         // The case labels follow the write order 6, 7, 5, but a switch matches by
                         // value, so their order has no effect on which case runs.
                         case 6:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 captchaKey = reader.ReadString();
                             }
@@ -891,7 +891,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 7:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 captchaValue = reader.ReadString();
                             }
@@ -901,7 +901,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 5:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 // ExtraData is created on the first tag-5 entry and otherwise
                                 // keeps its prior value; later entries accumulate onto any list
@@ -918,7 +918,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 8:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 partnerId = reader.ReadString();
                             }
@@ -928,7 +928,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 9:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 // Segments accumulate onto any list already present, so reading
                                 // the same bytes twice into one object lists each segment twice.
@@ -944,7 +944,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 10:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 clientAPI = reader.ReadString();
                             }
@@ -954,7 +954,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 11:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 if (clientInfo == null)
                                 {
@@ -1108,34 +1108,34 @@ namespace PlayerIOClient.Internal
             {
                 if (token != null)
                 {
-                    writer.WriteTag(1, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(token);
                 }
                 if (userId != null)
                 {
-                    writer.WriteTag(2, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(2, WireType.LengthDelimited);
                     writer.WriteString(userId);
                 }
                 // False is omitted here and in CalculateSize alike. A reader therefore cannot tell
                 // an explicit false from a missing field.
                 if (showBranding)
                 {
-                    writer.WriteTag(3, ProtocolBufferTag.Varint);
+                    writer.WriteTag(3, WireType.Varint);
                     writer.WriteBool(showBranding);
                 }
                 if (gameFSRedirectMap != null)
                 {
-                    writer.WriteTag(4, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(4, WireType.LengthDelimited);
                     writer.WriteString(gameFSRedirectMap);
                 }
                 if (partnerId != null)
                 {
-                    writer.WriteTag(5, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(5, WireType.LengthDelimited);
                     writer.WriteString(partnerId);
                 }
                 if (playerInsightState != null)
                 {
-                    writer.WriteTag(6, ProtocolBufferTag.LengthDelimited);
+                    writer.WriteTag(6, WireType.LengthDelimited);
                     writer.WriteMessage(playerInsightState, sizeCacheId);
                 }
             }
@@ -1148,14 +1148,14 @@ namespace PlayerIOClient.Internal
             public void Deserialize(ProtocolBufferReader reader)
             {
                 int tag;
-                ProtocolBufferTag wireType;
+                WireType wireType;
 
                 while (reader.ReadHeader(out tag, out wireType))
                 {
                     switch (tag)
                     {
                         case 1:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 token = reader.ReadString();
                             }
@@ -1165,7 +1165,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 2:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 userId = reader.ReadString();
                             }
@@ -1177,7 +1177,7 @@ namespace PlayerIOClient.Internal
                         case 3:
                             // Tag 3 is accepted only as Varint, matching the wire type Serialize
                             // uses for it.
-                            if (wireType == ProtocolBufferTag.Varint)
+                            if (wireType == WireType.Varint)
                             {
                                 showBranding = reader.ReadBool();
                             }
@@ -1187,7 +1187,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 4:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 gameFSRedirectMap = reader.ReadString();
                             }
@@ -1197,7 +1197,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 5:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 partnerId = reader.ReadString();
                             }
@@ -1207,7 +1207,7 @@ namespace PlayerIOClient.Internal
                             }
                             break;
                         case 6:
-                            if (wireType == ProtocolBufferTag.LengthDelimited)
+                            if (wireType == WireType.LengthDelimited)
                             {
                                 // Each tag 6 replaces the snapshot with a newly read one; nothing
                                 // is merged.

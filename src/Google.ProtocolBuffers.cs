@@ -2,9 +2,8 @@
  * The wire-format runtime that every message class in this library is written against: the
  * message contract, a writer, a reader, the size helpers, the wire types and the wrong-wire-type
  * exception. The files reach these types under several names; GlobalUsings.cs points most of
- * those names at the one type here. WireFormat.WireType and ProtobufErrors'
- * InvalidWireTypeException are nested names, which an alias cannot give, so they are second
- * types: an enum with the same values and a subclass of identifier1062.
+ * those names at the one type here. ProtobufErrors' InvalidWireTypeException is a nested name,
+ * which an alias cannot give, so it is a second type: a subclass of identifier1062.
  */
 using System;
 using System.IO;
@@ -29,21 +28,6 @@ namespace Google.ProtocolBuffers
         Fixed64 = 1,
         LengthDelimited = 2,
         Fixed32 = 5,
-    }
-
-    /// <summary>
-    /// The wire type under the name the leaderboard, list-message and wallet files use; the
-    /// reader and writer take it as identifier1046.
-    /// </summary>
-    public static class WireFormat
-    {
-        public enum WireType
-        {
-            Varint = identifier1046.Varint,
-            Fixed64 = identifier1046.Fixed64,
-            LengthDelimited = identifier1046.LengthDelimited,
-            Fixed32 = identifier1046.Fixed32,
-        }
     }
 
     /// <summary>
@@ -121,11 +105,6 @@ namespace Google.ProtocolBuffers
         public void WriteTag(int field, identifier1046 wireType)
         {
             WriteVarint(((ulong)field << 3) | (ulong)wireType);
-        }
-
-        public void WriteTag(int field, WireFormat.WireType wireType)
-        {
-            WriteTag(field, (identifier1046)wireType);
         }
 
         public void WriteString(string value)
@@ -214,13 +193,6 @@ namespace Google.ProtocolBuffers
             return true;
         }
 
-        public bool ReadHeader(out int field, out WireFormat.WireType wireType)
-        {
-            bool read = ReadHeader(out field, out identifier1046 type);
-            wireType = (WireFormat.WireType)type;
-            return read;
-        }
-
         /// <summary>
         /// Passes over the value of a field that the message does not know.
         /// </summary>
@@ -243,11 +215,6 @@ namespace Google.ProtocolBuffers
                 default:
                     throw new identifier1061("Field " + field + " has the unsupported wire type " + (int)wireType + ".");
             }
-        }
-
-        public void Skip(int field, WireFormat.WireType wireType)
-        {
-            Skip(field, (identifier1046)wireType);
         }
 
         public string ReadString()

@@ -64,23 +64,23 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier1066 reader)
 			{
 				int fieldNr;
-				identifier1046 tag;
-				while (reader.ReadHeader(out fieldNr, out tag))
+				identifier1046 wireType;
+				while (reader.ReadHeader(out fieldNr, out wireType))
 				{
 					switch (fieldNr)
 					{
 						case 1:
-							if (tag == identifier1046.LengthDelimited)
+							if (wireType == identifier1046.LengthDelimited)
 								identifier508 = reader.ReadMessage<identifier117.identifier480>(new identifier117.identifier480());
 							else throw new identifier1061.identifier1062(1, "Achievement");
 							break;
 						case 2:
-							if (tag == identifier1046.Varint)
+							if (wireType == identifier1046.Varint)
 								identifier509 = reader.ReadBool();
 							else throw new identifier1061.identifier1062(2, "CompletedNow");
 							break;
 						default: 
-							reader.Skip(fieldNr, tag); 
+							reader.Skip(fieldNr, wireType); 
 							break;
 					}
 				}
@@ -190,23 +190,23 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier1066 reader)
 			{
 				int fieldNr;
-				identifier1046 tag;
-				while (reader.ReadHeader(out fieldNr, out tag))
+				identifier1046 wireType;
+				while (reader.ReadHeader(out fieldNr, out wireType))
 				{
 					switch (fieldNr)
 					{
 						case 1:
-							if (tag == identifier1046.LengthDelimited)
+							if (wireType == identifier1046.LengthDelimited)
 								identifier512 = reader.ReadString();
 							else throw new identifier1061.identifier1062(1, "AchievementId");
 							break;
 						case 2:
-							if (tag == identifier1046.Varint)
+							if (wireType == identifier1046.Varint)
 								identifier513 = reader.ReadInt32();
 							else throw new identifier1061.identifier1062(2, "Progress");
 							break;
 						default: 
-							reader.Skip(fieldNr, tag); 
+							reader.Skip(fieldNr, wireType); 
 							break;
 					}
 				}
@@ -266,23 +266,23 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier1066 reader)
 			{
 				int fieldNr;
-				identifier1046 tag;
-				while (reader.ReadHeader(out fieldNr, out tag))
+				identifier1046 wireType;
+				while (reader.ReadHeader(out fieldNr, out wireType))
 				{
 					switch (fieldNr)
 					{
 						case 1:
-							if (tag == identifier1046.LengthDelimited)
+							if (wireType == identifier1046.LengthDelimited)
 								identifier515 = reader.ReadMessage<identifier117.identifier480>(new identifier117.identifier480());
 							else throw new identifier1061.identifier1062(1, "Achievement");
 							break;
 						case 2:
-							if (tag == identifier1046.Varint)
+							if (wireType == identifier1046.Varint)
 								identifier516 = reader.ReadBool();
 							else throw new identifier1061.identifier1062(2, "CompletedNow");
 							break;
 						default: 
-							reader.Skip(fieldNr, tag); 
+							reader.Skip(fieldNr, wireType); 
 							break;
 					}
 				}
@@ -380,18 +380,18 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier1066 reader)
 			{
 				int fieldNr;
-				identifier1046 tag;
-				while (reader.ReadHeader(out fieldNr, out tag))
+				identifier1046 wireType;
+				while (reader.ReadHeader(out fieldNr, out wireType))
 				{
 					switch (fieldNr)
 					{
 						case 1:
-							if (tag == identifier1046.LengthDelimited)
+							if (wireType == identifier1046.LengthDelimited)
 								identifier519 = reader.ReadString();
 							else throw new identifier1061.identifier1062(1, "AchievementId");
 							break;
 						default: 
-							reader.Skip(fieldNr, tag); 
+							reader.Skip(fieldNr, wireType); 
 							break;
 					}
 				}
@@ -447,23 +447,23 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier1066 reader)
 			{
 				int fieldNr;
-				identifier1046 tag;
-				while (reader.ReadHeader(out fieldNr, out tag))
+				identifier1046 wireType;
+				while (reader.ReadHeader(out fieldNr, out wireType))
 				{
 					switch (fieldNr)
 					{
 						case 1:
-							if (tag == identifier1046.LengthDelimited)
+							if (wireType == identifier1046.LengthDelimited)
 								identifier521 = reader.ReadMessage<identifier117.identifier480>(new identifier117.identifier480());
 							else throw new identifier1061.identifier1062(1, "Achievement");
 							break;
 						case 2:
-							if (tag == identifier1046.Varint)
+							if (wireType == identifier1046.Varint)
 								identifier522 = reader.ReadBool();
 							else throw new identifier1061.identifier1062(2, "CompletedNow");
 							break;
 						default: 
-							reader.Skip(fieldNr, tag); 
+							reader.Skip(fieldNr, wireType); 
 							break;
 					}
 				}
@@ -547,10 +547,10 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier1066 reader)
 			{
 				int fieldNr;
-				identifier1046 tag;
-				while (reader.ReadHeader(out fieldNr, out tag))
+				identifier1046 wireType;
+				while (reader.ReadHeader(out fieldNr, out wireType))
 				{
-					reader.Skip(fieldNr, tag);
+					reader.Skip(fieldNr, wireType);
 				}
 			}
 		
@@ -588,18 +588,18 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier1066 reader)
 			{
 				int fieldNr;
-				identifier1046 tag;
-				while (reader.ReadHeader(out fieldNr, out tag))
+				identifier1046 wireType;
+				while (reader.ReadHeader(out fieldNr, out wireType))
 				{
 					switch (fieldNr)
 					{
 						case 1:
-							if (tag == identifier1046.LengthDelimited)
+							if (wireType == identifier1046.LengthDelimited)
 								identifier526 = reader.ReadMessage<identifier117.identifier138>(new identifier117.identifier138());
 							else throw new identifier1061.identifier1062(1, "State");
 							break;
 						default: 
-							reader.Skip(fieldNr, tag); 
+							reader.Skip(fieldNr, wireType); 
 							break;
 					}
 				}
@@ -692,13 +692,13 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier1066 reader)
 			{
 				int fieldNr;
-				identifier1046 tag;
-				while (reader.ReadHeader(out fieldNr, out tag))
+				identifier1046 wireType;
+				while (reader.ReadHeader(out fieldNr, out wireType))
 				{
 					switch (fieldNr)
 					{
 						case 1:
-							if (tag == identifier1046.LengthDelimited)
+							if (wireType == identifier1046.LengthDelimited)
 							{
 								if (identifier529 == null) identifier529 = new List<string>();
 								identifier529.Add(reader.ReadString());
@@ -706,7 +706,7 @@ namespace PlayerIOClient.Internal
 							else throw new identifier1061.identifier1062(1, "Segments");
 							break;
 						default: 
-							reader.Skip(fieldNr, tag); 
+							reader.Skip(fieldNr, wireType); 
 							break;
 					}
 				}
@@ -754,18 +754,18 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier1066 reader)
 			{
 				int fieldNr;
-				identifier1046 tag;
-				while (reader.ReadHeader(out fieldNr, out tag))
+				identifier1046 wireType;
+				while (reader.ReadHeader(out fieldNr, out wireType))
 				{
 					switch (fieldNr)
 					{
 						case 1:
-							if (tag == identifier1046.LengthDelimited)
+							if (wireType == identifier1046.LengthDelimited)
 								identifier531 = reader.ReadMessage<identifier117.identifier138>(new identifier117.identifier138());
 							else throw new identifier1061.identifier1062(1, "State");
 							break;
 						default: 
-							reader.Skip(fieldNr, tag); 
+							reader.Skip(fieldNr, wireType); 
 							break;
 					}
 				}
@@ -868,23 +868,23 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier1066 reader)
 			{
 				int fieldNr;
-				identifier1046 tag;
-				while (reader.ReadHeader(out fieldNr, out tag))
+				identifier1046 wireType;
+				while (reader.ReadHeader(out fieldNr, out wireType))
 				{
 					switch (fieldNr)
 					{
 						case 1:
-							if (tag == identifier1046.LengthDelimited)
+							if (wireType == identifier1046.LengthDelimited)
 								identifier534 = reader.ReadString();
 							else throw new identifier1061.identifier1062(1, "InvitingUserId");
 							break;
 						case 2:
-							if (tag == identifier1046.LengthDelimited)
+							if (wireType == identifier1046.LengthDelimited)
 								identifier535 = reader.ReadString();
 							else throw new identifier1061.identifier1062(2, "InvitationChannel");
 							break;
 						default: 
-							reader.Skip(fieldNr, tag); 
+							reader.Skip(fieldNr, wireType); 
 							break;
 					}
 				}
@@ -920,10 +920,10 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier1066 reader)
 			{
 				int fieldNr;
-				identifier1046 tag;
-				while (reader.ReadHeader(out fieldNr, out tag))
+				identifier1046 wireType;
+				while (reader.ReadHeader(out fieldNr, out wireType))
 				{
-					reader.Skip(fieldNr, tag);
+					reader.Skip(fieldNr, wireType);
 				}
 			}
 		
@@ -1014,13 +1014,13 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier1066 reader)
 			{
 				int fieldNr;
-				identifier1046 tag;
-				while (reader.ReadHeader(out fieldNr, out tag))
+				identifier1046 wireType;
+				while (reader.ReadHeader(out fieldNr, out wireType))
 				{
 					switch (fieldNr)
 					{
 						case 1:
-							if (tag == identifier1046.LengthDelimited)
+							if (wireType == identifier1046.LengthDelimited)
 							{
 								if (identifier539 == null) identifier539 = new List<identifier117.identifier540>();
 								identifier539.Add(reader.ReadMessage<identifier117.identifier540>(new identifier117.identifier540()));
@@ -1028,7 +1028,7 @@ namespace PlayerIOClient.Internal
 							else throw new identifier1061.identifier1062(1, "Events");
 							break;
 						default: 
-							reader.Skip(fieldNr, tag); 
+							reader.Skip(fieldNr, wireType); 
 							break;
 					}
 				}
@@ -1087,23 +1087,23 @@ namespace PlayerIOClient.Internal
 			public void Deserialize(identifier1066 reader)
 			{
 				int fieldNr;
-				identifier1046 tag;
-				while (reader.ReadHeader(out fieldNr, out tag))
+				identifier1046 wireType;
+				while (reader.ReadHeader(out fieldNr, out wireType))
 				{
 					switch (fieldNr)
 					{
 						case 1:
-							if (tag == identifier1046.LengthDelimited)
+							if (wireType == identifier1046.LengthDelimited)
 								identifier541 = reader.ReadString();
 							else throw new identifier1061.identifier1062(1, "EventType");
 							break;
 						case 2:
-							if (tag == identifier1046.Varint)
+							if (wireType == identifier1046.Varint)
 								identifier542 = reader.ReadInt32();
 							else throw new identifier1061.identifier1062(2, "Value");
 							break;
 						default: 
-							reader.Skip(fieldNr, tag); 
+							reader.Skip(fieldNr, wireType); 
 							break;
 					}
 				}

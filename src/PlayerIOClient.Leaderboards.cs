@@ -30,25 +30,25 @@ namespace PlayerIOClient.Internal {
             public void Serialize(CodedOutputStream writer, object sizeCacheId) {
 
                 if (UserId != null) {
-                    writer.WriteTag(1, WireFormat.WireType.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(_UserId);
                 }
 
                 if (Score != 0) {
-                    writer.WriteTag(2, WireFormat.WireType.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     writer.WriteInt32(Score);
                 }
             }
 
             public void Deserialize(CodedInputStream reader) {
 
-                int fieldHeader; WireFormat.WireType fieldType;
+                int fieldHeader; WireType fieldType;
 
                 while (reader.ReadHeader(out fieldHeader, out fieldType))
 
                     switch (fieldHeader) {
                         case 1:
-                            if (fieldType == WireFormat.WireType.LengthDelimited) {
+                            if (fieldType == WireType.LengthDelimited) {
 
                                 UserId = reader.ReadString();
 
@@ -57,7 +57,7 @@ namespace PlayerIOClient.Internal {
                             break;
 
                         case 2:
-                            if (fieldType == WireFormat.WireType.Varint) {
+                            if (fieldType == WireType.Varint) {
 
                                 Score = reader.ReadInt32();
 
@@ -119,20 +119,20 @@ namespace PlayerIOClient.Internal {
                 if (Events != null && Events.Count > 0)
                     foreach (var element in Events)
                         if (element != null) {
-                            writer.WriteTag(1, WireFormat.WireType.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteMessage(element, sizeCacheId);
                         }
             }
 
             public void Deserialize(CodedInputStream reader) {
 
-                int fieldHeader; WireFormat.WireType fieldType;
+                int fieldHeader; WireType fieldType;
 
                 while (reader.ReadHeader(out fieldHeader, out fieldType))
 
                     switch (fieldHeader) {
                         case 1:
-                            if (fieldType == WireFormat.WireType.LengthDelimited) {
+                            if (fieldType == WireType.LengthDelimited) {
 
                                 if (Events == null) Events = new List<AddLeaderboardRowInputMessage>();
                                 this.Events.Add(reader.ReadMessage(new AddLeaderboardRowInputMessage()));
@@ -182,7 +182,7 @@ namespace PlayerIOClient.Internal {
             public void Deserialize(CodedInputStream reader) {
 
                 int fieldHeader;
-                WireFormat.WireType fieldType;
+                WireType fieldType;
 
                 // Reads every header until input ends and discards each field, so any reply
                 // content is accepted and dropped without error.
@@ -296,14 +296,14 @@ namespace PlayerIOClient.Internal {
                 if (UserIds != null && UserIds.Count > 0)
                     foreach (var element in UserIds)
                         if (element != null) {
-                            writer.WriteTag(1, WireFormat.WireType.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             writer.WriteString(element);
                         }
             }
 
             public void Deserialize(CodedInputStream reader) {
 
-                int fieldHeader; WireFormat.WireType fieldType;
+                int fieldHeader; WireType fieldType;
 
                 // Field numbers may arrive in any order and repeat; each field 1 occurrence
                 // appends one entry.
@@ -313,7 +313,7 @@ namespace PlayerIOClient.Internal {
                         case 1:
                             // Field 1 must be length-delimited; any other wire type aborts
                             // decoding with InvalidProtocolBufferException.
-                            if (fieldType == WireFormat.WireType.LengthDelimited) {
+                            if (fieldType == WireType.LengthDelimited) {
 
                                 // The list is created on the first entry, so a message with no
                                 // field 1 decodes with UserIds left null rather than empty.
@@ -378,7 +378,7 @@ namespace PlayerIOClient.Internal {
                 if (OneScores != null && OneScores.Count > 0)
                     foreach (var element in OneScores)
                         if (element != null) {
-                            writer.WriteTag(1, WireFormat.WireType.LengthDelimited);
+                            writer.WriteTag(1, WireType.LengthDelimited);
                             // Passing the same sizeCacheId lets the nested message reuse the
                             // length it cached during the size pass instead of recounting it.
                             writer.WriteMessage(element, sizeCacheId);
@@ -387,13 +387,13 @@ namespace PlayerIOClient.Internal {
 
             public void Deserialize(CodedInputStream reader) {
 
-                int fieldHeader; WireFormat.WireType fieldType;
+                int fieldHeader; WireType fieldType;
 
                 while (reader.ReadHeader(out fieldHeader, out fieldType))
 
                     switch (fieldHeader) {
                         case 1:
-                            if (fieldType == WireFormat.WireType.LengthDelimited) {
+                            if (fieldType == WireType.LengthDelimited) {
 
                                 // Like UserIds above, the list stays null when the input holds no
                                 // field 1.
@@ -463,24 +463,24 @@ namespace PlayerIOClient.Internal {
             public void Serialize(CodedOutputStream writer, object sizeCacheId) {
 
                 if (UserId != null) {
-                    writer.WriteTag(1, WireFormat.WireType.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(_UserId);
                 }
 
                 if (Score != 0) {
-                    writer.WriteTag(2, WireFormat.WireType.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     writer.WriteInt32(Score);
                 }
 
                 // Percentile is a 4-byte fixed32 float; -0f compares equal to 0f and so is not
                 // written, while NaN compares unequal and is written.
                 if (Percentile != 0f) {
-                    writer.WriteTag(3, WireFormat.WireType.Fixed32);
+                    writer.WriteTag(3, WireType.Fixed32);
                     writer.WriteFloat(_Percentile);
                 }
 
                 if (TopRank != 0) {
-                    writer.WriteTag(4, WireFormat.WireType.Varint);
+                    writer.WriteTag(4, WireType.Varint);
                     writer.WriteInt32(TopRank);
                 }
             }
@@ -491,13 +491,13 @@ namespace PlayerIOClient.Internal {
             /// </summary>
             public void Deserialize(CodedInputStream reader) {
 
-                int fieldHeader; WireFormat.WireType fieldType;
+                int fieldHeader; WireType fieldType;
 
                 while (reader.ReadHeader(out fieldHeader, out fieldType))
 
                     switch (fieldHeader) {
                         case 1:
-                            if (fieldType == WireFormat.WireType.LengthDelimited) {
+                            if (fieldType == WireType.LengthDelimited) {
 
                                 UserId = reader.ReadString();
 
@@ -506,7 +506,7 @@ namespace PlayerIOClient.Internal {
                             break;
 
                         case 2:
-                            if (fieldType == WireFormat.WireType.Varint) {
+                            if (fieldType == WireType.Varint) {
 
                                 Score = reader.ReadInt32();
 
@@ -515,7 +515,7 @@ namespace PlayerIOClient.Internal {
                             break;
 
                         case 3:
-                            if (fieldType == WireFormat.WireType.Fixed32) {
+                            if (fieldType == WireType.Fixed32) {
 
                                 Percentile = reader.ReadFloat();
 
@@ -524,7 +524,7 @@ namespace PlayerIOClient.Internal {
                             break;
 
                         case 4:
-                            if (fieldType == WireFormat.WireType.Varint) {
+                            if (fieldType == WireType.Varint) {
 
                                 TopRank = reader.ReadInt32();
 
@@ -584,7 +584,7 @@ namespace PlayerIOClient.Internal {
             public void Deserialize(CodedInputStream reader) {
 
                 int fieldHeader;
-                WireFormat.WireType fieldType;
+                WireType fieldType;
 
                 while (reader.ReadHeader(out fieldHeader, out fieldType))
                     reader.Skip(fieldHeader, fieldType);
@@ -620,20 +620,20 @@ namespace PlayerIOClient.Internal {
                 // A null OneScore writes nothing, so an empty reply decodes with OneScore still
                 // null.
                 if (OneScore != null) {
-                    writer.WriteTag(1, WireFormat.WireType.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteMessage(OneScore, sizeCacheId);
                 }
             }
 
             public void Deserialize(CodedInputStream reader) {
 
-                int fieldHeader; WireFormat.WireType fieldType;
+                int fieldHeader; WireType fieldType;
 
                 while (reader.ReadHeader(out fieldHeader, out fieldType))
 
                     switch (fieldHeader) {
                         case 1:
-                            if (fieldType == WireFormat.WireType.LengthDelimited) {
+                            if (fieldType == WireType.LengthDelimited) {
 
                                 // A later field 1 replaces any earlier one rather than merging
                                 // into it.
@@ -682,20 +682,20 @@ namespace PlayerIOClient.Internal {
 
                 // A Score of 0 is not sent, so the receiver cannot tell 0 from absent.
                 if (Score != 0) {
-                    writer.WriteTag(1, WireFormat.WireType.Varint);
+                    writer.WriteTag(1, WireType.Varint);
                     writer.WriteInt32(Score);
                 }
             }
 
             public void Deserialize(CodedInputStream reader) {
 
-                int fieldHeader; WireFormat.WireType fieldType;
+                int fieldHeader; WireType fieldType;
 
                 while (reader.ReadHeader(out fieldHeader, out fieldType))
 
                     switch (fieldHeader) {
                         case 1:
-                            if (fieldType == WireFormat.WireType.Varint) {
+                            if (fieldType == WireType.Varint) {
 
                                 Score = reader.ReadInt32();
 
@@ -745,20 +745,20 @@ namespace PlayerIOClient.Internal {
             public void Serialize(CodedOutputStream writer, object sizeCacheId) {
 
                 if (OneScore != null) {
-                    writer.WriteTag(1, WireFormat.WireType.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteMessage(OneScore, sizeCacheId);
                 }
             }
 
             public void Deserialize(CodedInputStream reader) {
 
-                int fieldHeader; WireFormat.WireType fieldType;
+                int fieldHeader; WireType fieldType;
 
                 while (reader.ReadHeader(out fieldHeader, out fieldType))
 
                     switch (fieldHeader) {
                         case 1:
-                            if (fieldType == WireFormat.WireType.LengthDelimited) {
+                            if (fieldType == WireType.LengthDelimited) {
 
                                 // The last field 1 seen wins; earlier ones are discarded.
                                 this.OneScore = reader.ReadMessage(new Leaderboard());
@@ -805,20 +805,20 @@ namespace PlayerIOClient.Internal {
             public void Serialize(CodedOutputStream writer, object sizeCacheId) {
 
                 if (Score != 0) {
-                    writer.WriteTag(1, WireFormat.WireType.Varint);
+                    writer.WriteTag(1, WireType.Varint);
                     writer.WriteInt32(Score);
                 }
             }
 
             public void Deserialize(CodedInputStream reader) {
 
-                int fieldHeader; WireFormat.WireType fieldType;
+                int fieldHeader; WireType fieldType;
 
                 while (reader.ReadHeader(out fieldHeader, out fieldType))
 
                     switch (fieldHeader) {
                         case 1:
-                            if (fieldType == WireFormat.WireType.Varint) {
+                            if (fieldType == WireType.Varint) {
 
                                 Score = reader.ReadInt32();
 
@@ -864,20 +864,20 @@ namespace PlayerIOClient.Internal {
             public void Serialize(CodedOutputStream writer, object sizeCacheId) {
 
                 if (OneScore != null) {
-                    writer.WriteTag(1, WireFormat.WireType.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteMessage(OneScore, sizeCacheId);
                 }
             }
 
             public void Deserialize(CodedInputStream reader) {
 
-                int fieldHeader; WireFormat.WireType fieldType;
+                int fieldHeader; WireType fieldType;
 
                 while (reader.ReadHeader(out fieldHeader, out fieldType))
 
                     switch (fieldHeader) {
                         case 1:
-                            if (fieldType == WireFormat.WireType.LengthDelimited) {
+                            if (fieldType == WireType.LengthDelimited) {
 
                                 // Replaces any previously decoded OneScore rather than merging
                                 // into it.

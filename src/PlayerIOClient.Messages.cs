@@ -24,7 +24,7 @@ namespace PlayerIOClient.Internal {
             public void Deserialize(CodedInputStream reader) {
 
                 int fieldHeader;
-                WireFormat.WireType fieldType;
+                WireType fieldType;
 
                 while (reader.ReadHeader(out fieldHeader, out fieldType))
                     reader.Skip(fieldHeader, fieldType);
@@ -54,7 +54,7 @@ namespace PlayerIOClient.Internal {
             public void Deserialize(CodedInputStream reader) {
 
                 int fieldHeader;
-                WireFormat.WireType fieldType;
+                WireType fieldType;
 
                 // Any reply content is read and dropped here, so nothing reaches the caller.
                 while (reader.ReadHeader(out fieldHeader, out fieldType))

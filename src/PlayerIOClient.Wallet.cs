@@ -36,12 +36,12 @@ namespace PlayerIOClient.Internal {
             public void Serialize(CodedOutputStream writer, object sizeCacheId) {
 
                 if (Currency != null) {
-                    writer.WriteTag(1, WireFormat.WireType.LengthDelimited);
+                    writer.WriteTag(1, WireType.LengthDelimited);
                     writer.WriteString(_Currency);
                 }
 
                 if (Amount != 0) {
-                    writer.WriteTag(2, WireFormat.WireType.Varint);
+                    writer.WriteTag(2, WireType.Varint);
                     writer.WriteInt32(Amount);
                 }
             }
@@ -52,13 +52,13 @@ namespace PlayerIOClient.Internal {
             /// </summary>
             public void Deserialize(CodedInputStream reader) {
 
-                int fieldHeader; WireFormat.WireType fieldType;
+                int fieldHeader; WireType fieldType;
 
                 while (reader.ReadHeader(out fieldHeader, out fieldType))
 
                     switch (fieldHeader) {
                         case 1:
-                            if (fieldType == WireFormat.WireType.LengthDelimited) {
+                            if (fieldType == WireType.LengthDelimited) {
 
                                 Currency = reader.ReadString();
 
@@ -67,7 +67,7 @@ namespace PlayerIOClient.Internal {
                             break;
 
                         case 2:
-                            if (fieldType == WireFormat.WireType.Varint) {
+                            if (fieldType == WireType.Varint) {
 
                                 Amount = reader.ReadInt32();
 
@@ -118,7 +118,7 @@ namespace PlayerIOClient.Internal {
             public void Deserialize(CodedInputStream reader) {
 
                 int fieldHeader;
-                WireFormat.WireType fieldType;
+                WireType fieldType;
 
                 while (reader.ReadHeader(out fieldHeader, out fieldType))
                     reader.Skip(fieldHeader, fieldType);
@@ -151,7 +151,7 @@ namespace PlayerIOClient.Internal {
             public void Deserialize(CodedInputStream reader) {
 
                 int fieldHeader;
-                WireFormat.WireType fieldType;
+                WireType fieldType;
 
                 while (reader.ReadHeader(out fieldHeader, out fieldType))
                     reader.Skip(fieldHeader, fieldType);
@@ -184,7 +184,7 @@ namespace PlayerIOClient.Internal {
             public void Deserialize(CodedInputStream reader) {
 
                 int fieldHeader;
-                WireFormat.WireType fieldType;
+                WireType fieldType;
 
                 while (reader.ReadHeader(out fieldHeader, out fieldType))
                     reader.Skip(fieldHeader, fieldType);
