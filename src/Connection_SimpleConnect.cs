@@ -176,7 +176,7 @@ namespace PlayerIOClient.Internal
                     {
                         case 1:
                             // A known field number with any wire type other than LengthDelimited
-                            // throws InvalidWireTypeException carrying that number and the
+                            // throws InvalidProtocolBufferException carrying that number and the
                             // property name. Fields already read before the throw stay assigned.
                             if (wireType == WireType.LengthDelimited)
                             {
@@ -184,7 +184,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(1, "GameId");
+                                throw new InvalidProtocolBufferException(1, "GameId");
                             }
                             break;
                         case 2:
@@ -194,7 +194,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(2, "UsernameOrEmail");
+                                throw new InvalidProtocolBufferException(2, "UsernameOrEmail");
                             }
                             break;
                         case 3:
@@ -204,7 +204,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(3, "Password");
+                                throw new InvalidProtocolBufferException(3, "Password");
                             }
                             break;
                         case 4:
@@ -222,7 +222,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(4, "PlayerInsightSegments");
+                                throw new InvalidProtocolBufferException(4, "PlayerInsightSegments");
                             }
                             break;
                         case 5:
@@ -232,7 +232,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(5, "ClientAPI");
+                                throw new InvalidProtocolBufferException(5, "ClientAPI");
                             }
                             break;
                         case 6:
@@ -248,7 +248,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(6, "ClientInfo");
+                                throw new InvalidProtocolBufferException(6, "ClientInfo");
                             }
                             break;
                         // Unknown field numbers go to reader.Skip with their wire type, so input
@@ -438,7 +438,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(1, "Token");
+                                throw new InvalidProtocolBufferException(1, "Token");
                             }
                             break;
                         case 2:
@@ -448,7 +448,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(2, "UserId");
+                                throw new InvalidProtocolBufferException(2, "UserId");
                             }
                             break;
                         case 3:
@@ -460,7 +460,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(3, "ShowBranding");
+                                throw new InvalidProtocolBufferException(3, "ShowBranding");
                             }
                             break;
                         case 4:
@@ -470,7 +470,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(4, "GameFSRedirectMap");
+                                throw new InvalidProtocolBufferException(4, "GameFSRedirectMap");
                             }
                             break;
                         case 5:
@@ -480,7 +480,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(5, "PartnerId");
+                                throw new InvalidProtocolBufferException(5, "PartnerId");
                             }
                             break;
                         case 6:
@@ -492,7 +492,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(6, "PlayerInsightState");
+                                throw new InvalidProtocolBufferException(6, "PlayerInsightState");
                             }
                             break;
                         default:
@@ -827,7 +827,7 @@ namespace PlayerIOClient.Internal
             /// <summary>
             /// Same read loop as the other messages. Example: two tag-5 entries append two separate
             /// JsonObjects to ExtraData, and a tag 2 sent as Varint throws
-            /// InvalidWireTypeException(2, "Username").
+            /// InvalidProtocolBufferException(2, "Username").
             /// </summary>
             public void Deserialize(ProtocolBufferReader reader)
             {
@@ -845,7 +845,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(1, "GameId");
+                                throw new InvalidProtocolBufferException(1, "GameId");
                             }
                             break;
                         case 2:
@@ -855,7 +855,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(2, "Username");
+                                throw new InvalidProtocolBufferException(2, "Username");
                             }
                             break;
                         case 3:
@@ -865,7 +865,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(3, "Password");
+                                throw new InvalidProtocolBufferException(3, "Password");
                             }
                             break;
                         case 4:
@@ -875,7 +875,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(4, "Email");
+                                throw new InvalidProtocolBufferException(4, "Email");
                             }
                             break;
                         // The case labels follow the write order 6, 7, 5, but a switch matches by
@@ -887,7 +887,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(6, "CaptchaKey");
+                                throw new InvalidProtocolBufferException(6, "CaptchaKey");
                             }
                             break;
                         case 7:
@@ -897,7 +897,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(7, "CaptchaValue");
+                                throw new InvalidProtocolBufferException(7, "CaptchaValue");
                             }
                             break;
                         case 5:
@@ -914,7 +914,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(5, "ExtraData");
+                                throw new InvalidProtocolBufferException(5, "ExtraData");
                             }
                             break;
                         case 8:
@@ -924,7 +924,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(8, "PartnerId");
+                                throw new InvalidProtocolBufferException(8, "PartnerId");
                             }
                             break;
                         case 9:
@@ -940,7 +940,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(9, "PlayerInsightSegments");
+                                throw new InvalidProtocolBufferException(9, "PlayerInsightSegments");
                             }
                             break;
                         case 10:
@@ -950,7 +950,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(10, "ClientAPI");
+                                throw new InvalidProtocolBufferException(10, "ClientAPI");
                             }
                             break;
                         case 11:
@@ -964,7 +964,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(11, "ClientInfo");
+                                throw new InvalidProtocolBufferException(11, "ClientInfo");
                             }
                             break;
 
@@ -1161,7 +1161,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(1, "Token");
+                                throw new InvalidProtocolBufferException(1, "Token");
                             }
                             break;
                         case 2:
@@ -1171,7 +1171,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(2, "UserId");
+                                throw new InvalidProtocolBufferException(2, "UserId");
                             }
                             break;
                         case 3:
@@ -1183,7 +1183,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(3, "ShowBranding");
+                                throw new InvalidProtocolBufferException(3, "ShowBranding");
                             }
                             break;
                         case 4:
@@ -1193,7 +1193,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(4, "GameFSRedirectMap");
+                                throw new InvalidProtocolBufferException(4, "GameFSRedirectMap");
                             }
                             break;
                         case 5:
@@ -1203,7 +1203,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(5, "PartnerId");
+                                throw new InvalidProtocolBufferException(5, "PartnerId");
                             }
                             break;
                         case 6:
@@ -1215,7 +1215,7 @@ namespace PlayerIOClient.Internal
                             }
                             else
                             {
-                                throw new ProtocolBufferException.InvalidWireTypeException(6, "PlayerInsightState");
+                                throw new InvalidProtocolBufferException(6, "PlayerInsightState");
                             }
                             break;
                         default:

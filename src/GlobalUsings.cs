@@ -9,6 +9,4 @@ global using ProtocolBufferReader = Google.ProtocolBuffers.identifier1066;
 global using CodedInputStream = Google.ProtocolBuffers.identifier1066;
 global using WireSize = Google.ProtocolBuffers.identifier1067;
 global using WireType = Google.ProtocolBuffers.identifier1046;
-global using ProtocolBufferException = Google.ProtocolBuffers.identifier1061;
-global using ProtobufErrors = Google.ProtocolBuffers.identifier1061;
 global using InvalidProtocolBufferException = Google.ProtocolBuffers.identifier1061.identifier1062;

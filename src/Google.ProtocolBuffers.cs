@@ -1,9 +1,8 @@
 /*
  * The wire-format runtime that every message class in this library is written against: the
  * message contract, a writer, a reader, the size helpers, the wire types and the wrong-wire-type
- * exception. The files reach these types under several names; GlobalUsings.cs points most of
- * those names at the one type here. ProtobufErrors' InvalidWireTypeException is a nested name,
- * which an alias cannot give, so it is a second type: a subclass of identifier1062.
+ * exception. The files reach these types under several names; GlobalUsings.cs points those
+ * names at the one type here.
  */
 using System;
 using System.IO;
@@ -309,13 +308,6 @@ namespace Google.ProtocolBuffers
         {
             public identifier1062(int field, string name)
                 : base("Field " + field + " (" + name + ") arrived with the wrong wire type.")
-            {
-            }
-        }
-
-        public class InvalidWireTypeException : identifier1062
-        {
-            public InvalidWireTypeException(int field, string name) : base(field, name)
             {
             }
         }

@@ -68,7 +68,7 @@ namespace PlayerIOClient
                         }
                         else
                         {
-                            throw new ProtobufErrors.InvalidWireTypeException(1, "ErrorCode");
+                            throw new InvalidProtocolBufferException(1, "ErrorCode");
                         }
                         break;
                     case 2:
@@ -78,7 +78,7 @@ namespace PlayerIOClient
                         }
                         else
                         {
-                            throw new ProtobufErrors.InvalidWireTypeException(2, "Message");
+                            throw new InvalidProtocolBufferException(2, "Message");
                         }
                         break;
                     default:
@@ -156,7 +156,7 @@ namespace PlayerIOClient
                         }
                         else
                         {
-                            throw new ProtobufErrors.InvalidWireTypeException(1, "Name");
+                            throw new InvalidProtocolBufferException(1, "Name");
                         }
                         break;
                     case 2:
@@ -166,7 +166,7 @@ namespace PlayerIOClient
                         }
                         else
                         {
-                            throw new ProtobufErrors.InvalidWireTypeException(2, "Value");
+                            throw new InvalidProtocolBufferException(2, "Value");
                         }
                         break;
                     default:

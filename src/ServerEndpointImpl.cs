@@ -369,10 +369,10 @@ namespace PlayerIOClient.Internal
 			/// <summary>
 			/// Reads one header after another until ReadHeader reports no more. A known field
 			/// number with the expected wire type sets its property, a known number with any other
-			/// wire type throws InvalidWireTypeException, and unknown numbers are skipped. A scalar
-			/// that appears twice keeps its last value, while repeated fields append. Nothing is
-			/// cleared first, so reading into an instance that already holds data adds to its
-			/// existing lists.
+			/// wire type throws InvalidProtocolBufferException, and unknown numbers are skipped. A
+			/// scalar that appears twice keeps its last value, while repeated fields append.
+			/// Nothing is cleared first, so reading into an instance that already holds data adds
+			/// to its existing lists.
 			/// </summary>
 			public void Deserialize(CodedInputStream reader) {
 				int fieldNumber;
@@ -385,56 +385,56 @@ namespace PlayerIOClient.Internal
 						if (wireType == WireType.LengthDelimited) {
 							ServerId = reader.ReadString();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(2, "ServerId");
+							throw new InvalidProtocolBufferException(2, "ServerId");
 						}
 						break;
 					case 3:
 						if (wireType == WireType.Varint) {
 							AppDomains = reader.ReadInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(3, "AppDomains");
+							throw new InvalidProtocolBufferException(3, "AppDomains");
 						}
 						break;
 					case 4:
 						if (wireType == WireType.Varint) {
 							ServerTypes = reader.ReadInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(4, "ServerTypes");
+							throw new InvalidProtocolBufferException(4, "ServerTypes");
 						}
 						break;
 					case 5:
 						if (wireType == WireType.Varint) {
 							MachineCPU = reader.ReadInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(5, "MachineCPU");
+							throw new InvalidProtocolBufferException(5, "MachineCPU");
 						}
 						break;
 					case 6:
 						if (wireType == WireType.Varint) {
 							ProcessCPU = reader.ReadInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(6, "ProcessCPU");
+							throw new InvalidProtocolBufferException(6, "ProcessCPU");
 						}
 						break;
 					case 7:
 						if (wireType == WireType.Varint) {
 							MemoryUsage = reader.ReadInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(7, "MemoryUsage");
+							throw new InvalidProtocolBufferException(7, "MemoryUsage");
 						}
 						break;
 					case 8:
 						if (wireType == WireType.Varint) {
 							AvaliableMemory = reader.ReadInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(8, "AvaliableMemory");
+							throw new InvalidProtocolBufferException(8, "AvaliableMemory");
 						}
 						break;
 					case 9:
 						if (wireType == WireType.Varint) {
 							FreeMemory = reader.ReadInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(9, "FreeMemory");
+							throw new InvalidProtocolBufferException(9, "FreeMemory");
 						}
 						break;
 					case 11:
@@ -445,7 +445,7 @@ namespace PlayerIOClient.Internal
 								RunningRooms = new List<RoomStat>();
 							RunningRooms.Add(reader.ReadMessage<ServerEndpointImpl.RoomStat>(new ServerEndpointImpl.RoomStat()));
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(11, "RunningRooms");
+							throw new InvalidProtocolBufferException(11, "RunningRooms");
 						}
 						break;
 					case 12:
@@ -454,56 +454,56 @@ namespace PlayerIOClient.Internal
 								UsedResources = new List<ResourceStat>();
 							UsedResources.Add(reader.ReadMessage<ServerEndpointImpl.ResourceStat>(new ServerEndpointImpl.ResourceStat()));
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(12, "UsedResources");
+							throw new InvalidProtocolBufferException(12, "UsedResources");
 						}
 						break;
 					case 13:
 						if (wireType == WireType.Varint) {
 							APIRequests = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(13, "APIRequests");
+							throw new InvalidProtocolBufferException(13, "APIRequests");
 						}
 						break;
 					case 14:
 						if (wireType == WireType.Varint) {
 							APIRequestsError = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(14, "APIRequestsError");
+							throw new InvalidProtocolBufferException(14, "APIRequestsError");
 						}
 						break;
 					case 15:
 						if (wireType == WireType.Varint) {
 							APIRequestsFailed = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(15, "APIRequestsFailed");
+							throw new InvalidProtocolBufferException(15, "APIRequestsFailed");
 						}
 						break;
 					case 16:
 						if (wireType == WireType.Varint) {
 							APIRequestsExecuting = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(16, "APIRequestsExecuting");
+							throw new InvalidProtocolBufferException(16, "APIRequestsExecuting");
 						}
 						break;
 					case 17:
 						if (wireType == WireType.Varint) {
 							APIRequestsQueued = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(17, "APIRequestsQueued");
+							throw new InvalidProtocolBufferException(17, "APIRequestsQueued");
 						}
 						break;
 					case 18:
 						if (wireType == WireType.Varint) {
 							APIRequestsTime = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(18, "APIRequestsTime");
+							throw new InvalidProtocolBufferException(18, "APIRequestsTime");
 						}
 						break;
 					case 19:
 						if (wireType == WireType.Varint) {
 							ServerUnixTimeUtc = reader.ReadInt64();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(19, "ServerUnixTimeUtc");
+							throw new InvalidProtocolBufferException(19, "ServerUnixTimeUtc");
 						}
 						break;
 					default:
@@ -751,14 +751,14 @@ namespace PlayerIOClient.Internal
 							if (wireType == WireType.LengthDelimited) {
 								ExtendedRoomId = reader.ReadString();
 							} else {
-								throw new ProtobufErrors.InvalidWireTypeException(1, "ExtendedRoomId");
+								throw new InvalidProtocolBufferException(1, "ExtendedRoomId");
 							}
 							break;
 						case 2:
 							if (wireType == WireType.Varint) {
 								OnlineCount = reader.ReadInt32();
 							} else {
-								throw new ProtobufErrors.InvalidWireTypeException(2, "OnlineCount");
+								throw new InvalidProtocolBufferException(2, "OnlineCount");
 							}
 							break;
 						case 3:
@@ -769,7 +769,7 @@ namespace PlayerIOClient.Internal
 								// length-delimited bytes.
 								RoomData.Add(reader.ReadMessage<Message>(new Message()));
 							} else {
-								throw new ProtobufErrors.InvalidWireTypeException(3, "RoomData");
+								throw new InvalidProtocolBufferException(3, "RoomData");
 							}
 							break;
 						case 4:
@@ -780,7 +780,7 @@ namespace PlayerIOClient.Internal
 									OnlineUserIds = new List<uint>();
 								OnlineUserIds.Add(reader.ReadUInt32());
 							} else {
-								throw new ProtobufErrors.InvalidWireTypeException(4, "OnlineUserIds");
+								throw new InvalidProtocolBufferException(4, "OnlineUserIds");
 							}
 							break;
 						case 5:
@@ -789,7 +789,7 @@ namespace PlayerIOClient.Internal
 									OnlinePlayerTokens = new List<string>();
 								OnlinePlayerTokens.Add(reader.ReadString());
 							} else {
-								throw new ProtobufErrors.InvalidWireTypeException(5, "OnlinePlayerTokens");
+								throw new InvalidProtocolBufferException(5, "OnlinePlayerTokens");
 							}
 							break;
 						default:
@@ -1033,14 +1033,14 @@ namespace PlayerIOClient.Internal
 						if (wireType == WireType.LengthDelimited) {
 							ClusterAccessKey = reader.ReadString();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(1, "ClusterAccessKey");
+							throw new InvalidProtocolBufferException(1, "ClusterAccessKey");
 						}
 						break;
 					case 2:
 						if (wireType == WireType.Varint) {
 							IsDevelopmentServer = reader.ReadBool();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(2, "IsDevelopmentServer");
+							throw new InvalidProtocolBufferException(2, "IsDevelopmentServer");
 						}
 						break;
 					case 3:
@@ -1049,84 +1049,84 @@ namespace PlayerIOClient.Internal
 								Ports = new List<int>();
 							Ports.Add(reader.ReadInt32());
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(3, "Ports");
+							throw new InvalidProtocolBufferException(3, "Ports");
 						}
 						break;
 					case 4:
 						if (wireType == WireType.LengthDelimited) {
 							MachineName = reader.ReadString();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(4, "MachineName");
+							throw new InvalidProtocolBufferException(4, "MachineName");
 						}
 						break;
 					case 5:
 						if (wireType == WireType.LengthDelimited) {
 							Version = reader.ReadString();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(5, "Version");
+							throw new InvalidProtocolBufferException(5, "Version");
 						}
 						break;
 					case 6:
 						if (wireType == WireType.LengthDelimited) {
 							MachineId = reader.ReadString();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(6, "MachineId");
+							throw new InvalidProtocolBufferException(6, "MachineId");
 						}
 						break;
 					case 7:
 						if (wireType == WireType.LengthDelimited) {
 							os = reader.ReadString();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(7, "os");
+							throw new InvalidProtocolBufferException(7, "os");
 						}
 						break;
 					case 8:
 						if (wireType == WireType.LengthDelimited) {
 							cpu = reader.ReadString();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(8, "cpu");
+							throw new InvalidProtocolBufferException(8, "cpu");
 						}
 						break;
 					case 9:
 						if (wireType == WireType.Varint) {
 							cpuCores = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(9, "cpuCores");
+							throw new InvalidProtocolBufferException(9, "cpuCores");
 						}
 						break;
 					case 10:
 						if (wireType == WireType.Varint) {
 							cpuLogicalCores = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(10, "cpuLogicalCores");
+							throw new InvalidProtocolBufferException(10, "cpuLogicalCores");
 						}
 						break;
 					case 11:
 						if (wireType == WireType.Varint) {
 							cpuAddressWidth = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(11, "cpuAddressWidth");
+							throw new InvalidProtocolBufferException(11, "cpuAddressWidth");
 						}
 						break;
 					case 12:
 						if (wireType == WireType.Varint) {
 							cpuMaxClockSpeed = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(12, "cpuMaxClockSpeed");
+							throw new InvalidProtocolBufferException(12, "cpuMaxClockSpeed");
 						}
 						break;
 					case 13:
 						if (wireType == WireType.Varint) {
 							ramMegabytes = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(13, "ramMegabytes");
+							throw new InvalidProtocolBufferException(13, "ramMegabytes");
 						}
 						break;
 					case 14:
 						if (wireType == WireType.Varint) {
 							ramSpeed = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(14, "ramSpeed");
+							throw new InvalidProtocolBufferException(14, "ramSpeed");
 						}
 						break;
 					default:
@@ -1435,112 +1435,112 @@ namespace PlayerIOClient.Internal
 						if (wireType == WireType.Varint) {
 							MaxCPU = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(1, "MaxCPU");
+							throw new InvalidProtocolBufferException(1, "MaxCPU");
 						}
 						break;
 					case 2:
 						if (wireType == WireType.Varint) {
 							MaxCPUTime = reader.ReadInt64();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(2, "MaxCPUTime");
+							throw new InvalidProtocolBufferException(2, "MaxCPUTime");
 						}
 						break;
 					case 3:
 						if (wireType == WireType.Varint) {
 							MaxMemory = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(3, "MaxMemory");
+							throw new InvalidProtocolBufferException(3, "MaxMemory");
 						}
 						break;
 					case 4:
 						if (wireType == WireType.Varint) {
 							MaxNetworkIn = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(4, "MaxNetworkIn");
+							throw new InvalidProtocolBufferException(4, "MaxNetworkIn");
 						}
 						break;
 					case 5:
 						if (wireType == WireType.Varint) {
 							MaxNetworkOut = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(5, "MaxNetworkOut");
+							throw new InvalidProtocolBufferException(5, "MaxNetworkOut");
 						}
 						break;
 					case 6:
 						if (wireType == WireType.Varint) {
 							MaxNetworkSockets = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(6, "MaxNetworkSockets");
+							throw new InvalidProtocolBufferException(6, "MaxNetworkSockets");
 						}
 						break;
 					case 7:
 						if (wireType == WireType.Varint) {
 							MaxDatabaseKeysRead = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(7, "MaxDatabaseKeysRead");
+							throw new InvalidProtocolBufferException(7, "MaxDatabaseKeysRead");
 						}
 						break;
 					case 8:
 						if (wireType == WireType.Varint) {
 							MaxDatabaseKeysWritten = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(8, "MaxDatabaseKeysWritten");
+							throw new InvalidProtocolBufferException(8, "MaxDatabaseKeysWritten");
 						}
 						break;
 					case 9:
 						if (wireType == WireType.Varint) {
 							MaxDatabaseBytesRead = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(9, "MaxDatabaseBytesRead");
+							throw new InvalidProtocolBufferException(9, "MaxDatabaseBytesRead");
 						}
 						break;
 					case 10:
 						if (wireType == WireType.Varint) {
 							MaxDatabaseBytesWritten = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(10, "MaxDatabaseBytesWritten");
+							throw new InvalidProtocolBufferException(10, "MaxDatabaseBytesWritten");
 						}
 						break;
 					case 11:
 						if (wireType == WireType.Varint) {
 							MaxDatabaseQueries = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(11, "MaxDatabaseQueries");
+							throw new InvalidProtocolBufferException(11, "MaxDatabaseQueries");
 						}
 						break;
 					case 12:
 						if (wireType == WireType.Varint) {
 							MaxDatabaseQueriesReturned = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(12, "MaxDatabaseQueriesReturned");
+							throw new InvalidProtocolBufferException(12, "MaxDatabaseQueriesReturned");
 						}
 						break;
 					case 13:
 						if (wireType == WireType.Varint) {
 							MaxCacheWrites = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(13, "MaxCacheWrites");
+							throw new InvalidProtocolBufferException(13, "MaxCacheWrites");
 						}
 						break;
 					case 14:
 						if (wireType == WireType.Varint) {
 							MaxCacheMisses = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(14, "MaxCacheMisses");
+							throw new InvalidProtocolBufferException(14, "MaxCacheMisses");
 						}
 						break;
 					case 15:
 						if (wireType == WireType.Varint) {
 							MaxCacheHits = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(15, "MaxCacheHits");
+							throw new InvalidProtocolBufferException(15, "MaxCacheHits");
 						}
 						break;
 					case 16:
 						if (wireType == WireType.Varint) {
 							MaxCacheItems = reader.ReadUInt32();
 						} else {
-							throw new ProtobufErrors.InvalidWireTypeException(16, "MaxCacheItems");
+							throw new InvalidProtocolBufferException(16, "MaxCacheItems");
 						}
 						break;
 					default:

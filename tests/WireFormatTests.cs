@@ -125,7 +125,7 @@ public class WireFormatTests
     public void KnownFieldWithWrongWireTypeThrowsAndUnknownFieldIsSkipped()
     {
         // Field 1 (GameId) sent as a varint instead of a string.
-        Assert.Throws<identifier1061.InvalidWireTypeException>(() => new Connection.QuickConnect_Input().Deserialize(new identifier1066(new byte[] { 0x08, 0x01 })));
+        Assert.Throws<identifier1061.identifier1062>(() => new Connection.QuickConnect_Input().Deserialize(new identifier1066(new byte[] { 0x08, 0x01 })));
         // Field 15 as a string, then field 2 (UsernameOrEmail) = "a".
         Connection.QuickConnect_Input input = new Connection.QuickConnect_Input();
         input.Deserialize(new identifier1066(new byte[] { 0x7A, 0x02, 0x78, 0x79, 0x12, 0x01, 0x61 }));
