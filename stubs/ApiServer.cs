@@ -86,7 +86,7 @@ namespace PlayerIOClient.Stubs
                 }
                 catch (Exception error)
                 {
-                    context.Response.StatusCode = 400;
+                    context.Response.StatusCode = (int)HttpStatusCode.BadRequest;
                     output = error as PlayerIOError ?? new PlayerIOError(0, error.Message);
                 }
                 output.Serialize(new identifier1068(reply), new object());
